@@ -1,0 +1,87 @@
+/*
+ * STAND-IN for the native graphics engine hcs1922_x64, which can't be had here and is not part
+ * of this project. It keeps the engine's state in memory (segment tree, keys, geometry,
+ * attributes, definitions, searches) so that the C# binding in src/ can run; it draws nothing.
+ * This header holds the shared types and helpers of every file in this folder.
+ */
+#ifndef HCS_H
+#define HCS_H
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <strings.h>
+#include <stdarg.h>
+#include <math.h>
+
+#define API(ret, name) __attribute__((visibility("default"))) ret CSharp_##name
+typedef unsigned char B;
+typedef int64_t K;
+
+/* one named blob: attributes, geometry fields, definitions */
+typedef struct KV { struct KV *next; char *n; int len; char d[]; } KV;
+
+/* a segment, or an item inside one (geometry, include, style, reference) */
+typedef struct Obj {
+  K key, orig; char type[32]; char *name; char scope[16];
+  struct Obj *owner, *kids, *next;
+  K target; char *cond; int prio;
+  KV *at;   /* attributes */
+  KV *geo;  /* geometry fields */
+  KV *per;  /* per-face, -vertex and -edge attributes */
+} Obj;
+
+/* what Open_* made current */
+typedef struct { Obj *o; char kind[16]; int a, b; } Open;
+
+typedef void (*errfunc)(int, int, int, int, char **, int, char **);
+
+/* a search: texts with keys, taken at Begin and given one by one by Find */
+typedef struct { int on, n, i; char **t; K *k; void **p; } Search;
+
+extern Obj *root;
+extern Open opens[64];
+extern int nopen;
+extern KV *defs;   /* definitions: "kind:name" */
+
+void *xalloc(size_t n);
+void xfree(void *p);
+char *xstrdup(const char *s);
+void report(const char *fn, int cat, int spec, int sev, const char *fmt, ...);
+#define ERR(spec, ...) report(__func__ + 7, 2, spec, 2, __VA_ARGS__)
+enum { E_KEY = 1, E_OPEN, E_UNSET, E_NAME, E_SEARCH, E_PATH, E_ARG };
+
+KV *kv_get(KV *l, const char *n);
+KV *kv_put(KV **l, const char *n, const void *d, int len);
+int kv_del(KV **l, const char *n);
+void kv_free(KV **l);
+#define kv_puts(l, n, s) kv_put(l, n, s, (int)strlen(s) + 1)
+
+Obj *obj_by_key(K k);
+Obj *key_or_err(K k, const char *fn);
+#define KEY(k) key_or_err(k, __func__ + 7)
+Obj *seg_path(const char *path, int create);
+Obj *path_or_err(const char *path, const char *fn);
+#define PATH(p) path_or_err(p, __func__ + 7)
+Obj *cur_seg(void);
+Obj *cur(void);
+Obj *new_obj(Obj *owner, const char *type);
+void del_obj(Obj *o);
+void seg_name(Obj *o, char *out);
+int is_geom(Obj *o);
+Obj *new_item(const char *type);
+Obj *copy_obj(Obj *o, Obj *owner);
+
+/* option strings: "a=1,b,c=(x,y)" */
+void opt_merge(KV **l, const char *attr, const char *s);
+int opt_one(const char *list, const char *name, char *out);
+void opt_drop(KV **l, const char *attr, const char *name);
+int splitopts(const char *s, char names[][64], char vals[][256], int max);
+
+/* copy to a caller's buffer; NULL is allowed */
+#define OUT(p, v) do { if (p) *(p) = (v); } while (0)
+static inline void sout(char *b, const char *s) { if (b) strcpy(b, s ? s : ""); }
+
+Obj *net_obj(int n, const K *keys, const char *attr);
+void fl(float *o, const float *i, int n);
+#endif
