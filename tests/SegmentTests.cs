@@ -61,6 +61,11 @@ public class SegmentTests : Engine {
     Assert.Equal("/copy", buf.ToString());
     Assert.NotEqual(part, map[0]);
 
+    long child = HCSPINVOKE.Open_Segment_Key_By_Key(copy, "extra");
+    HCSPINVOKE.Close_Segment();
+    Assert.Equal(copy, HCSPINVOKE.Show_Owner_By_Key(child, buf));
+    HCSPINVOKE.Show_Segment(HCSPINVOKE.Create_Segment("here"), buf);
+    Assert.Equal("/scene/here", buf.ToString());
     Assert.Equal(77, HCSPINVOKE.Renumber_Key(copy, 77, "local"));
     Assert.Equal(copy, HCSPINVOKE.Show_Renumbered_Key(77, buf));
     Assert.Equal("local", buf.ToString());

@@ -237,9 +237,9 @@ API(K, Open_Segment)(const char *p) {
 API(void, Open_Segment_By_Key)(K k) { Obj *s = KEY(k); if (s) push(s, "segment", 0, 0); }
 API(K, Open_Segment_Key_By_Key)(K k, const char *name) {
   Obj *s = KEY(k); if (!s) return 0;
-  push(s, "segment", 0, 0); K r = CSharp_Open_Segment(name); nopen--;
-  Obj *o = obj_by_key(r); if (o) push(o, "segment", 0, 0);
-  return r;
+  push(s, "segment", 0, 0); Obj *o = seg_path(name, 1); nopen--;
+  if (!o) { ERR(E_PATH, "segment '%s' can't be made", name ? name : ""); return 0; }
+  push(o, "segment", 0, 0); return o->key;
 }
 API(void, Close_Segment)(void) { pop_open("segment", "Close_Segment"); }
 API(K, Create_Segment)(const char *p) {
