@@ -37,7 +37,7 @@ typedef struct { Obj *o; char kind[16]; int a, b; } Open;
 typedef void (*errfunc)(int, int, int, int, char **, int, char **);
 
 /* a search: texts with keys, taken at Begin and given one by one by Find */
-typedef struct { int on, n, i; char **t; K *k; void **p; } Search;
+typedef struct { int on, n, i, cap; char **t; K *k; void **p; int *a, *b; } Search;
 
 extern Obj *root;
 extern Open opens[64];
@@ -82,6 +82,16 @@ int splitopts(const char *s, char names[][64], char vals[][256], int max);
 #define OUT(p, v) do { if (p) *(p) = (v); } while (0)
 static inline void sout(char *b, const char *s) { if (b) strcpy(b, s ? s : ""); }
 
-Obj *net_obj(int n, const K *keys, const char *attr);
-void fl(float *o, const float *i, int n);
+/* searches and definitions */
+const char *unpack(const char *d, int i);
+void s_add(Search *s, const char *t, K k, void *p, int a, int b);
+extern errfunc handlers[32];
+extern int nhandlers;
+void push_open(Obj *o, const char *kind, int a, int b);
+int pop_open(const char *kind, const char *fn);
+void reset_all(void);
+API(void, Report_Error)(int cat, int spec, int sev, int msgc, char **msgv, int stackc, char **stackv);
+void search_reset(void);
+void mem_usage(int *a, int *b);
+int expand(const char *path, char *out);
 #endif
