@@ -284,3 +284,139 @@ API(void, PShow_Net_Unicode_Options)(int c, const K *k, uint16_t *w) { wout(w, n
 API(void, PShow_Net_Unicode_Opt_Length)(int c, const K *k, int *l) { KV *e = net(c, k, "unicode options", "PShow_Net_Unicode_Opt_Length"); OUT(l, e ? to_utf16(e->d, NULL) : 0); }
 API(void, PShow_One_Net_Unicode_Opt)(int c, const K *k, const uint16_t *n, uint16_t *w) { wone(net(c, k, "unicode options", "PShow_One_Net_Unicode_Opt"), n, w, NULL, "PShow_One_Net_Unicode_Opt"); }
 API(void, PShow_One_Net_Uni_Opt_Len)(int c, const K *k, const uint16_t *n, int *l) { wone(net(c, k, "unicode options", "PShow_One_Net_Uni_Opt_Len"), n, NULL, l, "PShow_One_Net_Uni_Opt_Len"); }
+
+/* callbacks that carry data: the engine keeps the data's address with each callback point */
+static void cb_name(const char *point, char *n) { snprintf(n, 128, "callback data:%s", point); }
+API(void, Set_Callback_With_Data)(const char *s, const B *data) {
+  char names[32][64], vals[32][256], n[128]; int c = splitopts(s, names, vals, 32);
+  CSharp_Set_Callback(s);
+  for (int i = 0; i < c; i++) { cb_name(names[i], n); kv_put(&cur()->at, n, &data, sizeof data); }
+}
+static void one_cb(KV *list, Obj *o, const char *point, char *b, B *data, const char *fn) {
+  char n[128]; KV *e;
+  one(list, point, b, fn);
+  cb_name(point, n);
+  if (list && data && (e = kv_get(o->at, n))) memcpy(data, e->d, sizeof(void *));
+}
+API(void, Show_One_Callback_With_Data)(const char *p, char *b, B *data) { one_cb(own("callback", "Show_One_Callback_With_Data"), cur(), p, b, data, "Show_One_Callback_With_Data"); }
+API(void, PShow_One_Net_Callback_WD)(int c, const K *k, const char *p, char *b, B *data) {
+  Obj *o = net_obj(c, k, "callback", 0, "PShow_One_Net_Callback_WD");
+  one_cb(o ? kv_get(o->at, "callback") : NULL, o, p, b, data, "PShow_One_Net_Callback_WD");
+}
+
+/* conditional actions: the action's options, kept with the condition that triggers them */
+static void act_name(const char *a, char *n) { snprintf(n, 320, "conditional action:%s", a); }
+API(void, Set_Conditional_Action)(const char *a, const char *cond) { char n[320]; act_name(a, n); kv_puts(&cur()->at, n, cond ? cond : ""); }
+API(void, Show_One_Conditional_Action)(const char *a, char *opts, char *cond) {
+  char n[320]; act_name(a, n); KV *e = own(n, "Show_One_Conditional_Action");
+  if (e) { sout(opts, a); sout(cond, e->d); }
+}
+API(void, Show_Cond_Action_Types)(char *b) {
+  char s[8192] = "";
+  for (KV *e = cur()->at; e; e = e->next) if (!strncmp(e->n, "conditional action:", 19)) { if (s[0]) strcat(s, ","); strncat(s, e->n + 19, 512); }
+  sout(b, s);
+}
+API(void, UnSet_One_Conditional_Action)(const char *a) { char n[320]; act_name(a, n); unset(n, "UnSet_One_Conditional_Action"); }
+API(void, UnSet_Conditional_Actions)(void) {
+  int c = 0;
+  for (KV *e = cur()->at, *nx; e; e = nx) { nx = e->next; if (!strncmp(e->n, "conditional action:", 19)) c += kv_del(&cur()->at, e->n); }
+  if (!c) ERR(E_UNSET, "no conditional action is set");
+}
+
+/* explicit colours: per geometry type and channel, a value with a texture and options */
+typedef struct { float v[3]; char tex[256], opts[256]; } Explicit;
+static void exp_name(const char *t, const char *ch, char *n) { snprintf(n, 320, "explicit color:%s:%s", t, ch); }
+API(void, Set_Explicit_Color)(const char *t, const char *ch, const float *v, const char *tex, const char *opts) {
+  Explicit x = { { v ? v[0] : 0, v ? v[1] : 0, v ? v[2] : 0 }, "", "" }; char n[320];
+  snprintf(x.tex, sizeof x.tex, "%s", tex ? tex : ""); snprintf(x.opts, sizeof x.opts, "%s", opts ? opts : "");
+  exp_name(t, ch, n); kv_put(&cur()->at, n, &x, sizeof x);
+}
+static void exp_show(KV *e, float *v, char *tex, char *opts) { if (e) { Explicit *x = (Explicit *)e->d; if (v) memcpy(v, x->v, 12); sout(tex, x->tex); sout(opts, x->opts); } }
+API(void, Show_Explicit_Color)(const char *t, const char *ch, float *v, char *tex, char *opts) { char n[320]; exp_name(t, ch, n); exp_show(own(n, "Show_Explicit_Color"), v, tex, opts); }
+API(void, PShow_Net_Explicit_Color)(int c, const K *k, const char *t, const char *ch, float *v, char *tex, char *opts) { char n[320]; exp_name(t, ch, n); exp_show(net(c, k, n, "PShow_Net_Explicit_Color"), v, tex, opts); }
+
+/* regions given by points: options text, then the points */
+typedef struct { int n; char opts[252]; float p[]; } Region;
+static void region_set(const char *attr, int n, const float *p, const char *opts) {
+  Region *r = xalloc(sizeof *r + (size_t)n * 12); r->n = n;
+  snprintf(r->opts, sizeof r->opts, "%s", opts ? opts : ""); if (n) memcpy(r->p, p, (size_t)n * 12);
+  kv_put(&cur()->at, attr, r, (int)(sizeof *r + (size_t)n * 12)); xfree(r);
+}
+static void region_show(KV *e, int *loops, int *counts, float *p, char *opts) {
+  if (!e) return;
+  Region *r = (Region *)e->d;
+  OUT(loops, 1); if (counts) counts[0] = r->n; if (p) memcpy(p, r->p, (size_t)r->n * 12); sout(opts, r->opts);
+}
+API(void, Set_Text_Region)(int n, const float *p, const char *opts) { region_set("text region", n, p, opts); }
+API(void, Show_Text_Region)(int *n, float *p, char *opts) { region_show(own("text region", "Show_Text_Region"), NULL, n, p, opts); }
+API(void, Show_Text_Region_Count)(int *n) { region_show(own("text region", "Show_Text_Region_Count"), NULL, n, NULL, NULL); }
+UNSET(Text_Region, "text region")
+API(void, Set_Polygonal_Clip_Region)(int n, const float *p, const char *opts) { region_set("clip region", n, p, opts); }
+API(void, Show_Clip_Region)(int *loops, int *counts, float *p, char *opts) { region_show(own("clip region", "Show_Clip_Region"), loops, counts, p, opts); }
+API(void, Show_Clip_Region_Size)(int *loops, int *counts, char *opts) { region_show(own("clip region", "Show_Clip_Region_Size"), loops, counts, NULL, opts); }
+UNSET(Clip_Region, "clip region")
+API(void, PShow_Net_Clip_Region)(int c, const K *k, int *loops, int *total, float *p, char *opts) { region_show(net(c, k, "clip region", "PShow_Net_Clip_Region"), loops, total, p, opts); }
+API(void, PShow_Net_Clip_Region_Size)(int c, const K *k, int *loops, int *total, char *opts) { region_show(net(c, k, "clip region", "PShow_Net_Clip_Region_Size"), loops, total, NULL, opts); }
+
+/* bounding volumes: a cuboid or a sphere; either shows as the other's bounds */
+typedef struct { int sphere; float a[3], b[3], r; } Bounds;
+static void bounds_put(Bounds b) { kv_put(&cur()->at, "bounding volume", &b, sizeof b); }
+API(void, Set_Bounding_Cuboid)(const float *lo, const float *hi) { Bounds b = { 0, { 0 }, { 0 }, 0 }; memcpy(b.a, lo, 12); memcpy(b.b, hi, 12); bounds_put(b); }
+API(void, Set_Bounding_Sphere)(const float *c, double r) { Bounds b = { 1, { 0 }, { 0 }, (float)r }; memcpy(b.a, c, 12); bounds_put(b); }
+static Obj *bounds_obj(K k, int keyed, const char *fn) { return keyed ? key_or_err(k, fn) : cur(); }
+static B cuboid(Obj *o, float *lo, float *hi) {
+  KV *e = o ? kv_get(o->at, "bounding volume") : NULL; if (!e) return 0;
+  Bounds *b = (Bounds *)e->d;
+  for (int i = 0; i < 3; i++) { lo[i] = b->sphere ? b->a[i] - b->r : b->a[i]; hi[i] = b->sphere ? b->a[i] + b->r : b->b[i]; }
+  return 1;
+}
+static B sphere(Obj *o, float *c, float *r) {
+  KV *e = o ? kv_get(o->at, "bounding volume") : NULL; if (!e) return 0;
+  Bounds *b = (Bounds *)e->d; double d = 0;
+  for (int i = 0; i < 3; i++) { c[i] = b->sphere ? b->a[i] : (b->a[i] + b->b[i]) / 2; d += (b->b[i] - b->a[i]) * (b->b[i] - b->a[i]) / 4.0; }
+  OUT(r, b->sphere ? b->r : (float)sqrt(d)); return 1;
+}
+API(B, Show_Bounding_Cuboid)(float *lo, float *hi) { return cuboid(cur(), lo, hi); }
+API(B, Show_Bounding_Cuboid_By_Key)(K k, float *lo, float *hi) { return cuboid(bounds_obj(k, 1, "Show_Bounding_Cuboid_By_Key"), lo, hi); }
+API(B, Show_Bounding_Sphere)(float *c, float *r) { return sphere(cur(), c, r); }
+API(B, Show_Bounding_Sphere_By_Key)(K k, float *c, float *r) { return sphere(bounds_obj(k, 1, "Show_Bounding_Sphere_By_Key"), c, r); }
+static void bounds_info(Obj *o, char *buf) {
+  KV *e = o ? kv_get(o->at, "bounding volume") : NULL;
+  sout(buf, !e ? "" : ((Bounds *)e->d)->sphere ? "sphere" : "cuboid");
+}
+API(void, Show_Bounding_Info)(char *b) { bounds_info(cur(), b); }
+API(void, Show_Bounding_Info_By_Key)(K k, char *b) { bounds_info(bounds_obj(k, 1, "Show_Bounding_Info_By_Key"), b); }
+UNSET(Bounding_Volume, "bounding volume")
+
+/* definitions are kept for the whole database, so the net one along a path is the one defined */
+#define NET_DEF(Net, params, check, call) API(void, PShow_Net_##Net) params { if (check) call; }
+static int path_ok(int c, const K *k, const char *fn) { for (int i = 0; i < c; i++) if (!key_or_err(k[i], fn)) return 0; return 1; }
+API(void, Show_Glyph)(const char *n, signed char *d);
+API(void, Show_Glyph_Size)(const char *n, int *l);
+API(void, Show_Line_Style)(const char *n, char *b);
+API(void, Show_Line_Style_Size)(const char *n, int *l);
+API(K, Show_Named_Style)(const char *n, char *b);
+API(void, Show_Shader)(const char *n, char *o, char *s);
+API(void, Show_Texture)(const char *n, char *b);
+NET_DEF(Glyph, (int c, const K *k, const char *n, signed char *d), path_ok(c, k, "PShow_Net_Glyph"), CSharp_Show_Glyph(n, d))
+NET_DEF(Glyph_Size, (int c, const K *k, const char *n, int *l), path_ok(c, k, "PShow_Net_Glyph_Size"), CSharp_Show_Glyph_Size(n, l))
+NET_DEF(Line_Style, (int c, const K *k, const char *n, char *b), path_ok(c, k, "PShow_Net_Line_Style"), CSharp_Show_Line_Style(n, b))
+NET_DEF(Line_Style_Size, (int c, const K *k, const char *n, int *l), path_ok(c, k, "PShow_Net_Line_Style_Size"), CSharp_Show_Line_Style_Size(n, l))
+NET_DEF(Shader, (int c, const K *k, const char *n, char *o, char *s), path_ok(c, k, "PShow_Net_Shader"), CSharp_Show_Shader(n, o, s))
+API(K, PShow_Net_Named_Style)(int c, const K *k, const char *n, char *b) { return path_ok(c, k, "PShow_Net_Named_Style") ? CSharp_Show_Named_Style(n, b) : 0; }
+API(void, PShow_Net_Texture)(int c, const K *k, const char *n, char *b, K *img) {
+  if (!path_ok(c, k, "PShow_Net_Texture")) return;
+  CSharp_Show_Texture(n, b); OUT(img, 0);
+}
+API(void, PShow_One_Net_Shader_Option)(int c, const K *k, const char *n, const char *o, char *b) {
+  char opts[8192] = "";
+  if (!path_ok(c, k, "PShow_One_Net_Shader_Option")) return;
+  CSharp_Show_Shader(n, opts, NULL);
+  if (opts[0] && !opt_one(opts, o, b)) ERR(E_UNSET, "'%s' is not set", o);
+}
+API(void, PShow_One_Net_Texture)(int c, const K *k, const char *n, const char *o, char *b) {
+  char def[8192] = "";
+  if (!path_ok(c, k, "PShow_One_Net_Texture")) return;
+  CSharp_Show_Texture(n, def);
+  if (def[0] && !opt_one(def, o, b)) ERR(E_UNSET, "'%s' is not set", o);
+}

@@ -94,4 +94,7 @@ API(void, Report_Error)(int cat, int spec, int sev, int msgc, char **msgv, int s
 void search_reset(void);
 void mem_usage(int *a, int *b);
 int expand(const char *path, char *out);
+/* the net attribute along a key path; net_push makes its holder current until nopen-- */
+Obj *net_obj(int n, const K *k, const char *attr, int quiet, const char *fn);
+int net_push(int n, const K *k, const char *attr, const char *fn);
 #endif

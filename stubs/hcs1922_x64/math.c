@@ -321,3 +321,20 @@ static void extent(Obj *o, float *x0, float *x1, float *y0, float *y1) {
 API(void, Compute_Screen_Extent)(const char *s, const char *opt, float *a, float *b, float *c, float *d) { (void)opt; extent(PATH(s), a, b, c, d); }
 API(void, Compute_Screen_Extent_By_Key)(K k, const char *opt, float *a, float *b, float *c, float *d) { (void)opt; extent(KEY(k), a, b, c, d); }
 API(void, Compute_Screen_Extent_By_Pat)(int n, const K *k, const char *opt, float *a, float *b, float *c, float *d) { (void)opt; extent(path_obj(n, k, "Compute_Screen_Extent_By_Pat"), a, b, c, d); }
+
+/* the net camera and matrices along a key path: shown as the Show_* calls show them on their holder */
+#define NET_SHOW(Net, attr, params, call) API(void, PShow_Net_##Net) params { if (net_push(c, k, attr, "PShow_Net_" #Net)) { call; nopen--; } }
+NET_SHOW(Camera, "camera", (int c, const K *k, float *p, float *t, float *u, float *w, float *h, char *proj), CSharp_Show_Camera(p, t, u, w, h, proj))
+NET_SHOW(Camera_By_Volume, "camera", (int c, const K *k, char *proj, float *x0, float *x1, float *y0, float *y1), CSharp_Show_Camera_By_Volume(proj, x0, x1, y0, y1))
+NET_SHOW(Camera_Field, "camera", (int c, const K *k, float *w, float *h), CSharp_Show_Camera_Field(w, h))
+NET_SHOW(Camera_Position, "camera", (int c, const K *k, float *x, float *y, float *z), CSharp_Show_Camera_Position(x, y, z))
+NET_SHOW(Camera_Target, "camera", (int c, const K *k, float *x, float *y, float *z), CSharp_Show_Camera_Target(x, y, z))
+NET_SHOW(Camera_Up_Vector, "camera", (int c, const K *k, float *x, float *y, float *z), CSharp_Show_Camera_Up_Vector(x, y, z))
+NET_SHOW(Camera_Projection, "camera", (int c, const K *k, char *p), CSharp_Show_Camera_Projection(p))
+NET_SHOW(Modelling_Matrix, "modelling matrix", (int c, const K *k, float *m), CSharp_Show_Modelling_Matrix(m))
+NET_SHOW(Texture_Matrix, "texture matrix", (int c, const K *k, float *m), CSharp_Show_Texture_Matrix(m))
+API(B, PShow_Net_Camera_Near_Limit)(int c, const K *k, float *l) {
+  Obj *o = net_obj(c, k, "camera near limit", 1, NULL); KV *e = o ? kv_get(o->at, "camera near limit") : NULL;
+  if (e) OUT(l, *(float *)e->d);
+  return e != NULL;
+}
