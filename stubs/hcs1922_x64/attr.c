@@ -104,18 +104,17 @@ API(void, Set_Color_Map_By_Value)(const char *space, int n, const float *v) {
   for (int i = 0; i < n; i++) { size_t l = strlen(s); snprintf(s + l, sizeof s - l, "%s%s (%g,%g,%g)", i ? "," : "", space, v[3 * i], v[3 * i + 1], v[3 * i + 2]); }
   CSharp_Set_Color_Map(s);
 }
+/* the map's entries, split once per call into one shared table */
+static char map_names[256][64], map_vals[256][256];
+static int map_split(KV *e) { return e ? splitopts(e->d, map_names, map_vals, 256) : 0; }
 static int map_entry(KV *e, int i, char *out) {
-  char names[256][64], vals[256][256]; int n = e ? splitopts(e->d, names, vals, 256) : 0;
-  if (i < 0 || i >= n) return 0;
-  sout(out, names[i]); return 1;
+  if (i < 0 || i >= map_split(e)) return 0;
+  sout(out, map_names[i]); return 1;
 }
-static int map_count(KV *e) { int n = 0; while (map_entry(e, n, NULL)) n++; return n; }
 static void map_values(KV *e, char *space, int *n, float *v, const char *fn) {
-  int c = e ? map_count(e) : 0; char ent[64];
-  for (int i = 0; i < c; i++) {
-    map_entry(e, i, ent);
-    if (!by_value(ent, space, v + 3 * i, v + 3 * i + 1, v + 3 * i + 2)) { report(fn, 2, E_ARG, 2, "colour map entry %d is not a value", i); c = i; break; }
-  }
+  int c = map_split(e);
+  for (int i = 0; i < c; i++)
+    if (!by_value(map_names[i], space, v + 3 * i, v + 3 * i + 1, v + 3 * i + 2)) { report(fn, 2, E_ARG, 2, "colour map entry %d is not a value", i); c = i; break; }
   OUT(n, c);
 }
 static void map_one(KV *e, int i, char *ent, const char *fn) { if (e && !map_entry(e, i, ent)) report(fn, 2, E_ARG, 2, "colour map has no entry %d", i); }
@@ -126,13 +125,13 @@ static void map_one_value(KV *e, int i, char *space, float *a, float *b, float *
 }
 API(void, Show_Color_Map)(char *b) { KV *e = own("color map", "Show_Color_Map"); if (e) sout(b, e->d); }
 API(void, Show_Color_Map_By_Value)(char *s, int *n, float *v) { map_values(own("color map", "Show_Color_Map_By_Value"), s, n, v, "Show_Color_Map_By_Value"); }
-API(void, Show_Color_Map_Count)(int *n) { OUT(n, map_count(own("color map", "Show_Color_Map_Count"))); }
+API(void, Show_Color_Map_Count)(int *n) { OUT(n, map_split(own("color map", "Show_Color_Map_Count"))); }
 API(void, Show_Color_Map_Length)(int *n) { OUT(n, text_len(own("color map", "Show_Color_Map_Length"))); }
 API(void, Show_One_Color_Map)(int i, char *b) { map_one(own("color map", "Show_One_Color_Map"), i, b, "Show_One_Color_Map"); }
 API(void, Show_One_Color_Map_By_Value)(int i, char *s, float *a, float *b, float *c) { map_one_value(own("color map", "Show_One_Color_Map_By_Value"), i, s, a, b, c, "Show_One_Color_Map_By_Value"); }
 API(void, PShow_Net_Color_Map)(int n, const K *k, char *b) { KV *e = net(n, k, "color map", "PShow_Net_Color_Map"); if (e) sout(b, e->d); }
 API(void, PShow_Net_Color_Map_By_Value)(int n, const K *k, char *s, int *c, float *v) { map_values(net(n, k, "color map", "PShow_Net_Color_Map_By_Value"), s, c, v, "PShow_Net_Color_Map_By_Value"); }
-API(void, PShow_Net_Color_Map_Count)(int n, const K *k, int *c) { OUT(c, map_count(net(n, k, "color map", "PShow_Net_Color_Map_Count"))); }
+API(void, PShow_Net_Color_Map_Count)(int n, const K *k, int *c) { OUT(c, map_split(net(n, k, "color map", "PShow_Net_Color_Map_Count"))); }
 API(void, PShow_Net_Color_Map_Length)(int n, const K *k, int *c) { OUT(c, text_len(net(n, k, "color map", "PShow_Net_Color_Map_Length"))); }
 API(void, PShow_One_Net_Color_Map)(int n, const K *k, int i, char *b) { map_one(net(n, k, "color map", "PShow_One_Net_Color_Map"), i, b, "PShow_One_Net_Color_Map"); }
 API(void, PShow_One_Net_Color_Map_By_V)(int n, const K *k, int i, char *s, float *a, float *b, float *c) { map_one_value(net(n, k, "color map", "PShow_One_Net_Color_Map_By_V"), i, s, a, b, c, "PShow_One_Net_Color_Map_By_V"); }
