@@ -83,6 +83,7 @@ API(K, Insert_Cutting_Plane)(double a, double b, double c, double d) { return in
 API(void, Show_Cutting_Plane)(K k, float *a, float *b, float *c, float *d) { outf(field(k, "cutting plane", "plane", "Show_Cutting_Plane"), 4, a, b, c, d); }
 API(void, Edit_Cutting_Plane)(K k, double a, double b, double c, double d) { edit(item(k, "cutting plane", "Edit_Cutting_Plane"), "plane", 4, a, b, c, d); }
 /* ink extends the polyline that the last ink began, until Restart_Ink */
+static void splice(Obj *o, const char *f, int unit, int off, int del, int n, const void *src, const char *fn);
 static K inked;
 API(K, Insert_Ink)(double x, double y, double z) {
   Obj *o = obj_by_key(inked); float p[3] = { (float)x, (float)y, (float)z };
@@ -93,6 +94,11 @@ API(K, Insert_Ink)(double x, double y, double z) {
   return o->key;
 }
 API(void, Restart_Ink)(void) { inked = 0; }
+API(void, Rollback_Ink)(int n) {
+  Obj *o = obj_by_key(inked); KV *e = o ? kv_get(o->geo, "points") : NULL; int have = count(e, 12);
+  if (!e) { ERR(E_OPEN, "no ink is being drawn"); return; }
+  splice(o, "points", 12, have - (n < have ? n : have), n < have ? n : have, 0, NULL, "Rollback_Ink");
+}
 
 /* lights with points and options */
 API(K, Insert_Spot_Light)(const float *p, const float *t, const char *opts) { Obj *o = new_item("spot light"); arrays(o, "points", 2, p, t, 0); puts_(o, "options", opts); return o->key; }
@@ -264,6 +270,10 @@ API(void, Show_Text_Length)(K k, int *n) {
   Obj *o = item(k, "text", "Show_Text_Length"); if (!o) return;
   KV *e = kv_get(o->geo, "text"), *c = kv_get(o->geo, "encoding"); OUT(n, enc_len((B *)e->d, enc_unit(c->d)));
 }
+/* the bytes that the text takes, without its end */
+API(void, Show_Text_Count)(K k, int *n) { Obj *o = item(k, "text", "Show_Text_Count"); if (o) OUT(n, kv_get(o->geo, "text")->len - enc_unit(kv_get(o->geo, "encoding")->d)); }
+/* scrolling shifts the shown part of the text by rows and columns */
+API(void, Scroll_Text)(K k, int rows, int cols) { Obj *o = item(k, "text", "Scroll_Text"); int d[2] = { rows, cols }; if (o) put(o, "scroll", d, 8); }
 API(void, Move_Text)(K k, double x, double y, double z) { edit(item(k, "text", "Move_Text"), "points", 3, x, y, z); }
 API(void, Edit_Text)(K k, int row, int col, int del, int n, const char *s) {
   Obj *o = item(k, "text", "Edit_Text"); if (!o) return;
@@ -314,5 +324,261 @@ API(void, Edit_Image)(K k, int x, int y, int w, int h, const B *px) { pixels(k, 
 API(void, Edit_Image_Options)(K k, const char *opts) { Obj *o = item(k, "image", "Edit_Image_Options"); if (o) opt_merge(&o->geo, "format", opts); }
 
 API(K, Copy_Geometry)(K k, const char *seg) { Obj *o = item(k, NULL, "Copy_Geometry"), *s = o ? PATH(seg) : NULL; return s ? copy_obj(o, s)->key : 0; }
+/* the bytes of one named field of an item, as the engine holds them */
+API(void, Show_Geometry_Pointer)(K k, const char *f, B *out) {
+  KV *e = field(k, NULL, f, "Show_Geometry_Pointer");
+  if (!e && obj_by_key(k)) ERR(E_NAME, "item %lld has no '%s'", (long long)k, f); else if (e) all_of(e, 1, NULL, out);
+}
 API(void, Open_Geometry)(K k) { Obj *o = item(k, NULL, "Open_Geometry"); if (o) push_open(o, "geometry", 0, 0); }
 API(void, Close_Geometry)(void) { pop_open("geometry", "Close_Geometry"); }
+
+/* NURBS curves: degree, control points, weights and knots as given, and the drawn range */
+static void curve_put(Obj *o, int deg, int n, const float *p, const float *w, const float *kn, double s, double e) {
+  put(o, "degree", &deg, 4); put(o, "points", p, n * 12); put(o, "weights", w, w ? n * 4 : 0); put(o, "knots", kn, kn ? (n + deg + 1) * 4 : 0);
+  float r[2] = { (float)s, (float)e }; put(o, "range", r, 8);
+}
+static void curve_size(Obj *o, int *deg, int *n, int *nw, int *nk) {
+  if (!o) return;
+  OUT(deg, *(int *)kv_get(o->geo, "degree")->d); OUT(n, count(kv_get(o->geo, "points"), 12));
+  OUT(nw, count(kv_get(o->geo, "weights"), 4)); OUT(nk, count(kv_get(o->geo, "knots"), 4));
+}
+static void curve_out(Obj *o, int *deg, int *n, float *p, float *w, float *kn, float *s, float *e) {
+  if (!o) return;
+  curve_size(o, deg, n, NULL, NULL);
+  all_of(kv_get(o->geo, "points"), 12, NULL, p); all_of(kv_get(o->geo, "weights"), 4, NULL, w); all_of(kv_get(o->geo, "knots"), 4, NULL, kn);
+  outf(kv_get(o->geo, "range"), 2, s, e);
+}
+API(K, Insert_NURBS_Curve)(int deg, int n, const float *p, const float *w, const float *kn, double s, double e) { Obj *o = new_item("nurbs curve"); curve_put(o, deg, n, p, w, kn, s, e); return o->key; }
+API(void, Show_NURBS_Curve_Size)(K k, int *deg, int *n, int *nw, int *nk) { curve_size(item(k, "nurbs curve", "Show_NURBS_Curve_Size"), deg, n, nw, nk); }
+API(void, Show_NURBS_Curve)(K k, int *deg, int *n, float *p, float *w, float *kn, float *s, float *e) { curve_out(item(k, "nurbs curve", "Show_NURBS_Curve"), deg, n, p, w, kn, s, e); }
+/* values replaced in place: n of unit bytes from the offset on */
+static void replace(Obj *o, const char *f, int unit, int off, int n, const void *src, const char *fn) {
+  KV *e = o ? kv_get(o->geo, f) : NULL;
+  if (!o || !n) return;
+  if (!e || off < 0 || off + n > count(e, unit)) { report(fn, 2, E_ARG, 2, "offset %d and count %d pass the %d held", off, n, count(e, unit)); return; }
+  memcpy(e->d + off * unit, src, (size_t)n * (size_t)unit);
+}
+API(void, Edit_NURBS_Curve)(K k, int off, int koff, int n, int nk, const float *p, const float *w, const float *kn) {
+  Obj *o = item(k, "nurbs curve", "Edit_NURBS_Curve");
+  replace(o, "points", 12, off, n, p, "Edit_NURBS_Curve"); if (w) replace(o, "weights", 4, off, n, w, "Edit_NURBS_Curve"); replace(o, "knots", 4, koff, nk, kn, "Edit_NURBS_Curve");
+}
+/* NURBS surfaces: the two degrees, the grid of control points, weights and the two knot lists */
+API(K, Insert_NURBS_Surface)(int du, int dv, int nu, int nv, const float *p, const float *w, const float *ku, const float *kv) {
+  Obj *o = new_item("nurbs surface"); int d[4] = { du, dv, nu, nv };
+  put(o, "degree", d, 16); put(o, "points", p, nu * nv * 12); put(o, "weights", w, w ? nu * nv * 4 : 0);
+  put(o, "u knots", ku, ku ? (nu + du + 1) * 4 : 0); put(o, "v knots", kv, kv ? (nv + dv + 1) * 4 : 0);
+  return o->key;
+}
+static Obj *surface(K k, int *du, int *dv, int *nu, int *nv, const char *fn) {
+  Obj *o = item(k, "nurbs surface", fn); if (!o) return NULL;
+  int *d = (int *)kv_get(o->geo, "degree")->d; OUT(du, d[0]); OUT(dv, d[1]); OUT(nu, d[2]); OUT(nv, d[3]);
+  return o;
+}
+API(void, Show_NURBS_Surface_Size)(K k, int *du, int *dv, int *nu, int *nv, int *nw, int *nku, int *nkv) {
+  Obj *o = surface(k, du, dv, nu, nv, "Show_NURBS_Surface_Size");
+  if (o) { OUT(nw, count(kv_get(o->geo, "weights"), 4)); OUT(nku, count(kv_get(o->geo, "u knots"), 4)); OUT(nkv, count(kv_get(o->geo, "v knots"), 4)); }
+}
+API(void, Show_NURBS_Surface)(K k, int *du, int *dv, int *nu, int *nv, float *p, float *w, float *ku, float *kv) {
+  Obj *o = surface(k, du, dv, nu, nv, "Show_NURBS_Surface");
+  if (o) { all_of(kv_get(o->geo, "points"), 12, NULL, p); all_of(kv_get(o->geo, "weights"), 4, NULL, w); all_of(kv_get(o->geo, "u knots"), 4, NULL, ku); all_of(kv_get(o->geo, "v knots"), 4, NULL, kv); }
+}
+API(void, Edit_NURBS_Surface_Points)(K k, int off, int n, const float *p) { replace(item(k, "nurbs surface", "Edit_NURBS_Surface_Points"), "points", 12, off, n, p, "Edit_NURBS_Surface_Points"); }
+API(void, Edit_NURBS_Surface_Weights)(K k, int off, int n, const float *w) { replace(item(k, "nurbs surface", "Edit_NURBS_Surface_Weights"), "weights", 4, off, n, w, "Edit_NURBS_Surface_Weights"); }
+API(void, Edit_NURBS_Surface_Knots)(K k, int uo, int vo, int un, int vn, const float *ku, const float *kv) {
+  Obj *o = item(k, "nurbs surface", "Edit_NURBS_Surface_Knots");
+  replace(o, "u knots", 4, uo, un, ku, "Edit_NURBS_Surface_Knots"); replace(o, "v knots", 4, vo, vn, kv, "Edit_NURBS_Surface_Knots");
+}
+API(void, Edit_NURBS_Surface)(K k, int po, int wo, int uo, int vo, int pn, int wn, int un, int vn, const float *p, const float *w, const float *ku, const float *kv) {
+  CSharp_Edit_NURBS_Surface_Points(k, po, pn, p); CSharp_Edit_NURBS_Surface_Weights(k, wo, wn, w); CSharp_Edit_NURBS_Surface_Knots(k, uo, vo, un, vn, ku, kv);
+}
+
+/* trims hang on the open NURBS surface, or on the open trim collection, in the order made */
+static Obj *trims(const char *fn) {
+  Obj *o = nopen ? opens[nopen - 1].o : NULL;
+  if (o && (!strcmp(o->type, "nurbs surface") || !strcmp(o->type, "trim collection"))) return o;
+  report(fn, 2, E_OPEN, 2, "no NURBS surface or trim collection is open"); return NULL;
+}
+static Obj *trim(int off, const char *type, const char *fn) {
+  Obj *h = trims(fn), *t = h ? h->kids : NULL;
+  for (int i = 0; t && i < off; i++) t = t->next;
+  if (h && (!t || off < 0)) { report(fn, 2, E_ARG, 2, "there is no trim %d", off); return NULL; }
+  if (t && type && strcmp(t->type, type)) { report(fn, 2, E_ARG, 2, "trim %d is a %s", off, t->type); return NULL; }
+  return t;
+}
+static Obj *new_trim(const char *type, const char *fn) { Obj *h = trims(fn), *t = h ? new_obj(h, type) : NULL; if (t) puts_(t, "operation", "remove"); return t; }
+API(void, Trim_NURBS_Surface_By_Poly)(int n, const float *p) { Obj *t = new_trim("trim poly", "Trim_NURBS_Surface_By_Poly"); if (t) put(t, "points", p, n * 12); }
+API(void, Trim_NURBS_Surface_By_Curve)(int deg, int n, const float *p, const float *w, const float *kn, double s, double e) { Obj *t = new_trim("trim curve", "Trim_NURBS_Surface_By_Curve"); if (t) curve_put(t, deg, n, p, w, kn, s, e); }
+API(void, Create_Trim_Collection)(void) { new_trim("trim collection", "Create_Trim_Collection"); }
+API(void, Open_Trim)(int off) { Obj *t = trim(off, "trim collection", "Open_Trim"); if (t) push_open(t, "trim", off, 0); }
+API(void, Close_Trim)(void) { pop_open("trim", "Close_Trim"); }
+API(void, Delete_Trim)(int off) { Obj *t = trim(off, NULL, "Delete_Trim"); if (t) del_obj(t); }
+API(void, Set_Trim_Operation)(int off, const char *op) { Obj *t = trim(off, NULL, "Set_Trim_Operation"); if (t) puts_(t, "operation", op); }
+API(void, Show_Trim_Operation)(int off, char *op) { Obj *t = trim(off, NULL, "Show_Trim_Operation"); if (t) gets_(t, "operation", op); }
+API(void, Show_Trim_Type)(int off, char *type) { Obj *t = trim(off, NULL, "Show_Trim_Type"); if (t) sout(type, t->type); }
+API(void, Show_Trim_Count)(int *n) { Obj *h = trims("Show_Trim_Count"); int c = 0; if (!h) return; for (Obj *t = h->kids; t; t = t->next) c++; OUT(n, c); }
+API(void, Show_Trim_Poly_Count)(int off, int *n) { Obj *t = trim(off, "trim poly", "Show_Trim_Poly_Count"); if (t) all_of(kv_get(t->geo, "points"), 12, n, NULL); }
+API(void, Show_Trim_Poly)(int off, int *n, float *p) { Obj *t = trim(off, "trim poly", "Show_Trim_Poly"); if (t) all_of(kv_get(t->geo, "points"), 12, n, p); }
+API(void, Show_Trim_Curve_Count)(int off, int *deg, int *n, int *nw, int *nk) { curve_size(trim(off, "trim curve", "Show_Trim_Curve_Count"), deg, n, nw, nk); }
+API(void, Show_Trim_Curve)(int off, int *deg, int *n, float *p, float *w, float *kn, float *s, float *e) { curve_out(trim(off, "trim curve", "Show_Trim_Curve"), deg, n, p, w, kn, s, e); }
+
+/* compressed images keep their bytes as given, with the size of the data */
+API(K, Insert_Compressed_Image)(double x, double y, double z, const char *format, int w, int h, int size, const B *data) {
+  Obj *o = new_item("compressed image"); int d[2] = { w, h };
+  edit(o, "points", 3, x, y, z); puts_(o, "format", format); put(o, "size", d, 8); put(o, "pixels", data, size);
+  return o->key;
+}
+static Obj *compressed(K k, float *x, float *y, float *z, char *format, int *w, int *h, int *size, const char *fn) {
+  Obj *o = item(k, "compressed image", fn); if (!o) return NULL;
+  int *d = (int *)kv_get(o->geo, "size")->d; outf(kv_get(o->geo, "points"), 3, x, y, z); gets_(o, "format", format);
+  OUT(w, d[0]); OUT(h, d[1]); OUT(size, count(kv_get(o->geo, "pixels"), 1));
+  return o;
+}
+API(void, Show_Compressed_Image_Size)(K k, char *format, int *w, int *h, int *size) { compressed(k, NULL, NULL, NULL, format, w, h, size, "Show_Compressed_Image_Size"); }
+API(void, Show_Compressed_Image)(K k, float *x, float *y, float *z, char *format, int *w, int *h, int *size, B *data) {
+  Obj *o = compressed(k, x, y, z, format, w, h, size, "Show_Compressed_Image"); if (o) all_of(kv_get(o->geo, "pixels"), 1, NULL, data);
+}
+
+/* shells by triangle strips: each strip is its length and its points; every triangle is a face */
+API(K, Insert_Shell_By_Tristrips)(int np, const float *p, int tl, const int *t, int fl, const int *fi) {
+  int *f = xalloc((size_t)tl * 4 * 4 + 4), m = 0;
+  for (int i = 0; i < tl; i += 1 + t[i])
+    for (int j = 0; j + 2 < t[i]; j++) { const int *v = t + i + 1 + j; f[m++] = 3; f[m++] = v[j & 1]; f[m++] = v[!(j & 1)]; f[m++] = v[2]; }
+  K k = CSharp_Insert_Shell(np, p, m, f); Obj *o = obj_by_key(k);
+  put(o, "tristrips", t, tl * 4); put(o, "face indices", fi, fi ? fl * 4 : 0); xfree(f);
+  return k;
+}
+/* a shell given by faces shows each triangle of each face's fan as a strip of three */
+static void strips(Obj *o, int *tl, int *t, int *fl, int *fi) {
+  KV *ts = kv_get(o->geo, "tristrips"), *e = kv_get(o->geo, "faces");
+  if (ts) { all_of(ts, 4, tl, t); all_of(kv_get(o->geo, "face indices"), 4, fl, fi); return; }
+  int c = count(e, 4), *f = e ? (int *)e->d : NULL, m = 0, tri = 0;
+  for (int i = 0, face = 0; i < c; i += 1 + abs(f[i]), face++)
+    for (int j = 2; j < abs(f[i]); j++, tri++) {
+      if (t) { t[m] = 3; t[m + 1] = f[i + 1]; t[m + 2] = f[i + j]; t[m + 3] = f[i + j + 1]; }
+      if (fi) fi[tri] = face;
+      m += 4;
+    }
+  OUT(tl, m); OUT(fl, tri);
+}
+API(void, Show_Shell_By_Tristrips_Size)(K k, int *np, int *tl, int *fl) { Obj *o = item(k, "shell", "Show_Shell_By_Tristrips_Size"); if (o) { OUT(np, count(kv_get(o->geo, "points"), 12)); strips(o, tl, NULL, fl, NULL); } }
+API(void, Show_Shell_By_Tristrips)(K k, int *np, float *p, int *tl, int *t, int *fl, int *fi) { Obj *o = item(k, "shell", "Show_Shell_By_Tristrips"); if (o) { all_of(kv_get(o->geo, "points"), 12, np, p); strips(o, tl, t, fl, fi); } }
+API(void, Show_Shell_Tristrip_Count)(K k, int *n) {
+  Obj *o = item(k, "shell", "Show_Shell_Tristrip_Count"); int tl = 0, c = 0; if (!o) return;
+  strips(o, &tl, NULL, NULL, NULL); int *t = xalloc((size_t)tl * 4 + 4); strips(o, NULL, t, NULL, NULL);
+  for (int i = 0; i < tl; i += 1 + t[i]) c++;
+  OUT(n, c); xfree(t);
+}
+
+/* the faces of an item in shell face-list form: a shell's own, a mesh's quads, a polygon's one */
+int geo_faces(Obj *o, const float **p, int *np, int **f) {
+  KV *pe = kv_get(o->geo, "points"), *fe = kv_get(o->geo, "faces"); int n = count(pe, 12), m = 0;
+  *p = pe ? (const float *)pe->d : NULL; *np = n; *f = NULL;
+  if (!strcmp(o->type, "shell")) { m = count(fe, 4); *f = xalloc((size_t)m * 4 + 4); if (m) memcpy(*f, fe->d, (size_t)m * 4); }
+  else if (!strcmp(o->type, "mesh")) {
+    int *d = (int *)kv_get(o->geo, "size")->d, r = d[0], c = d[1];
+    *f = xalloc((size_t)(r > 0 ? r : 1) * (size_t)(c > 0 ? c : 1) * 20 + 4);
+    for (int i = 0; i + 1 < r; i++) for (int j = 0; j + 1 < c; j++) { int *q = *f + m; q[0] = 4; q[1] = i * c + j; q[2] = i * c + j + 1; q[3] = (i + 1) * c + j + 1; q[4] = (i + 1) * c + j; m += 5; }
+  } else if (!strcmp(o->type, "polygon") && n > 2) { *f = xalloc((size_t)n * 4 + 4); (*f)[0] = n; for (int i = 0; i < n; i++) (*f)[i + 1] = i; m = n + 1; }
+  return m;
+}
+
+/* curves sampled into points: circles and arcs through their three points, ellipses, NURBS */
+#define SEGS 32
+static void v3(float *o, const float *a, double s, const float *b, double t, const float *c) { for (int i = 0; i < 3; i++) o[i] = (float)(a[i] + s * b[i] + t * c[i]); }
+static double dot3(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
+static void cross3(const float *a, const float *b, float *o) { o[0] = a[1] * b[2] - a[2] * b[1]; o[1] = a[2] * b[0] - a[0] * b[2]; o[2] = a[0] * b[1] - a[1] * b[0]; }
+static void unit3(float *a) { double l = sqrt(dot3(a, a)); if (l > 0) for (int i = 0; i < 3; i++) a[i] = (float)(a[i] / l); }
+/* centre c and the in-plane axes u, v (length r) of the circle through p[0..2]; angles of p[1], p[2] */
+static void circle3(const float *p, float *c, float *u, float *v, double *t1, double *t2) {
+  float a[3], b[3], n[3], w[3], x[3], y[3];
+  for (int i = 0; i < 3; i++) { a[i] = p[i] - p[6 + i]; b[i] = p[3 + i] - p[6 + i]; }
+  cross3(a, b, n); double nn = dot3(n, n), aa = dot3(a, a), bb = dot3(b, b);
+  for (int i = 0; i < 3; i++) w[i] = (float)(aa * b[i] - bb * a[i]);
+  cross3(w, n, x);
+  for (int i = 0; i < 3; i++) c[i] = (float)(p[6 + i] + (nn > 0 ? x[i] / (2 * nn) : 0));
+  for (int i = 0; i < 3; i++) u[i] = p[i] - c[i];
+  unit3(n); cross3(n, u, v);
+  for (int j = 1; j <= 2; j++) { for (int i = 0; i < 3; i++) y[i] = p[3 * j + i] - c[i]; double t = atan2(dot3(y, v), dot3(y, u)); if (t < 0) t += 2 * M_PI; *(j == 1 ? t1 : t2) = t; }
+}
+/* a rational B-spline point by de Boor's rule at parameter t */
+static void deboor(int deg, int n, const float *p, const float *w, const float *kn, double t, float *out) {
+  double d[64][4]; int s = deg;
+  while (s < n - 1 && t >= kn[s + 1]) s++;
+  for (int j = 0; j <= deg && j < 64; j++) { int i = s - deg + j; double wt = w ? w[i] : 1; for (int c = 0; c < 3; c++) d[j][c] = p[3 * i + c] * wt; d[j][3] = wt; }
+  for (int r = 1; r <= deg; r++)
+    for (int j = deg; j >= r; j--) {
+      int i = s - deg + j; double den = kn[i + deg - r + 1] - kn[i], a = den > 0 ? (t - kn[i]) / den : 0;
+      for (int c = 0; c < 4; c++) d[j][c] = (1 - a) * d[j - 1][c] + a * d[j][c];
+    }
+  for (int c = 0; c < 3; c++) out[c] = (float)(d[deg][c] / (d[deg][3] ? d[deg][3] : 1));
+}
+int curve_points(Obj *o, float **out) {
+  KV *pe = kv_get(o->geo, "points"), *re = kv_get(o->geo, "range"); const float *p = pe ? (const float *)pe->d : NULL;
+  float c[3], u[3], v[3], *q = *out = xalloc((SEGS + 3) * 12); double t1 = 0, t2 = 0, a = 0, b = 2 * M_PI; int n = SEGS + 1;
+  const char *t = o->type;
+  if (!p) n = 0;
+  else if (!strcmp(t, "nurbs curve")) {
+    int deg = *(int *)kv_get(o->geo, "degree")->d, np = count(pe, 12); KV *we = kv_get(o->geo, "weights"), *ke = kv_get(o->geo, "knots");
+    float *kn = xalloc((size_t)(np + deg + 1) * 4);
+    for (int i = 0; i < np + deg + 1; i++) kn[i] = ke && ke->len ? ((float *)ke->d)[i] : (float)(i <= deg ? 0 : i >= np ? np - deg : i - deg);
+    float *r = (float *)re->d; double lo = kn[deg], hi = kn[np];
+    for (int i = 0; i <= SEGS; i++) deboor(deg, np, p, we && we->len ? (const float *)we->d : NULL, kn, lo + (hi - lo) * (r[0] + (r[1] - r[0]) * i / SEGS), q + 3 * i);
+    xfree(kn);
+  } else if (!strcmp(t, "circle") && kv_get(o->geo, "radius")) {
+    float *nm = (float *)kv_get(o->geo, "normal")->d, ax[3] = { 1, 0, 0 }, r = getf(o, "radius");
+    if (fabs(nm[0]) > 0.9) { ax[0] = 0; ax[1] = 1; }
+    cross3(nm, ax, u); unit3(u); cross3(nm, u, v); unit3(v);
+    for (int i = 0; i < 3; i++) { u[i] *= r; v[i] *= r; c[i] = p[i]; }
+  } else if (strstr(t, "ellip")) {
+    memcpy(c, p, 12); for (int i = 0; i < 3; i++) { u[i] = p[3 + i] - c[i]; v[i] = p[6 + i] - c[i]; }
+    if (re) { a = 2 * M_PI * ((float *)re->d)[0]; b = 2 * M_PI * ((float *)re->d)[1]; }
+  } else if (!strncmp(t, "circular", 8) || !strcmp(t, "circle")) {
+    circle3(p, c, u, v, &t1, &t2);
+    if (strcmp(t, "circle")) b = t1 < t2 ? t2 : t2 - 2 * M_PI;
+  } else n = 0;
+  if (n && strcmp(t, "nurbs curve")) for (int i = 0; i <= SEGS; i++) { double s = a + (b - a) * i / SEGS; v3(q + 3 * i, c, cos(s), u, sin(s), v); }
+  if (n && !strcmp(t, "circular chord")) memcpy(q + 3 * n++, q, 12);
+  if (n && !strcmp(t, "circular wedge")) { memcpy(q + 3 * n++, c, 12); memcpy(q + 3 * n++, q, 12); }
+  if (!n) { xfree(q); *out = NULL; }
+  return n;
+}
+
+/* new items from an item's own points: its edges as lines, a polyline or polygons, a shell */
+API(K, Generate_Edges)(K k, const char *opts) {
+  Obj *o = item(k, NULL, "Generate_Edges"); const float *p; int np, *f, m, first = 0; if (!o) return 0;
+  m = geo_faces(o, &p, &np, &f);
+  if (!m && np > 1) { f = xalloc((size_t)np * 4 + 4); f[0] = -np; for (int i = 0; i < np; i++) f[i + 1] = i; m = np + 1; }
+  int *seen = xalloc((size_t)m * 8 + 8), ns = 0;
+  for (int i = 0; i < m; i += 1 + abs(f[i]))
+    for (int j = 0, c = abs(f[i]); j < (f[i] < 0 ? c - 1 : c); j++) {
+      int a = f[i + 1 + j], b = f[i + 1 + (j + 1) % c], lo = a < b ? a : b, hi = a < b ? b : a, dup = 0;
+      for (int s = 0; s < ns; s++) dup |= seen[2 * s] == lo && seen[2 * s + 1] == hi;
+      if (dup || a < 0 || b < 0 || a >= np || b >= np) continue;
+      seen[2 * ns] = lo; seen[2 * ns++ + 1] = hi;
+      Obj *l = new_obj(o->owner, "line"); float e[6]; memcpy(e, p + 3 * a, 12); memcpy(e + 3, p + 3 * b, 12); put(l, "points", e, 24);
+      if (!first) { first = 1; k = l->key; }
+    }
+  xfree(seen); xfree(f);
+  return first ? k : 0;
+}
+API(K, Generate_Poly_From_Geometry)(K k, const char *opts) {
+  Obj *o = item(k, NULL, "Generate_Poly_From_Geometry"), *r = NULL; const float *p; float *q; int np, *f, m, n; if (!o) return 0;
+  if ((n = curve_points(o, &q))) { r = new_obj(o->owner, "polyline"); put(r, "points", q, n * 12); xfree(q); return r->key; }
+  m = geo_faces(o, &p, &np, &f);
+  for (int i = 0; i < m; i += 1 + abs(f[i])) {
+    Obj *g = new_obj(o->owner, "polygon"); float *v = xalloc((size_t)abs(f[i]) * 12);
+    for (int j = 0; j < abs(f[i]); j++) memcpy(v + 3 * j, p + 3 * f[i + 1 + j], 12);
+    put(g, "points", v, abs(f[i]) * 12); xfree(v); if (!r) r = g;
+  }
+  if (!m && np) { r = new_obj(o->owner, "polyline"); put(r, "points", p, np * 12); }
+  xfree(f);
+  if (!r) report("Generate_Poly_From_Geometry", 2, E_ARG, 2, "a %s has no points", o->type);
+  return r ? r->key : 0;
+}
+API(K, Generate_Shell_From_Geometry)(K k, const char *opts) {
+  Obj *o = item(k, NULL, "Generate_Shell_From_Geometry"), *s; const float *p; float *q; int np, *f, m, n; if (!o) return 0;
+  if ((n = curve_points(o, &q))) { s = new_obj(o->owner, "shell"); put(s, "points", q, n * 12); f = xalloc((size_t)n * 4 + 4); f[0] = n; for (int i = 0; i < n; i++) f[i + 1] = i; put(s, "faces", f, (n + 1) * 4); xfree(q); xfree(f); return s->key; }
+  if (!(m = geo_faces(o, &p, &np, &f))) { report("Generate_Shell_From_Geometry", 2, E_ARG, 2, "a %s has no faces", o->type); xfree(f); return 0; }
+  s = new_obj(o->owner, "shell"); put(s, "points", p, np * 12); put(s, "faces", f, m * 4); xfree(f);
+  return s->key;
+}
