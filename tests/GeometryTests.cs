@@ -65,4 +65,39 @@ public class GeometryTests : Engine {
     HCSPINVOKE.Show_Marker(marker, out _, out _, out _);
     Assert.Equal(2, Errors.Count);
   }
+
+  [Fact]
+  public void NurbsKeepTheirKnotsAndTrimsHangOnTheOpenSurface() {
+    HCSPINVOKE.Open_Segment("/model");
+    long curve = HCSPINVOKE.Insert_NURBS_Curve(3, 4, Floats(0, 0, 0, 1, 1, 0, 2, 1, 0, 3, 0, 0), null, Floats(0, 0, 0, 0, 1, 1, 1, 1), 0, 1);
+    HCSPINVOKE.Edit_NURBS_Curve(curve, 1, 0, 1, 0, Floats(1, 2, 0), null, null);
+    HCSPINVOKE.Show_NURBS_Curve_Size(curve, out int degree, out int points, out int weights, out int knots);
+    Assert.Equal((3, 4, 0, 8), (degree, points, weights, knots));
+    var p = new float[12];
+    HCSPINVOKE.Show_NURBS_Curve(curve, out _, out _, p, null, new float[8], out _, out float end);
+    Assert.Equal((2f, 1f), (p[4], end));
+    long poly = HCSPINVOKE.Generate_Poly_From_Geometry(curve, "");
+    HCSPINVOKE.Show_Polyline_Count(poly, out int n);
+    p = new float[3 * n];
+    HCSPINVOKE.Show_Polyline(poly, out n, p);
+    Assert.Equal(Floats(0, 0, 0), p[..3]);
+    Assert.Equal(Floats(3, 0, 0), p[^3..]);
+
+    long surface = HCSPINVOKE.Insert_NURBS_Surface(1, 1, 2, 2, Floats(0, 0, 0, 1, 0, 0, 0, 1, 0, 1, 1, 0), null, null, null);
+    HCSPINVOKE.Open_Geometry(surface);
+    HCSPINVOKE.Trim_NURBS_Surface_By_Poly(3, Floats(0, 0, 0, 1, 0, 0, 0, 1, 0));
+    HCSPINVOKE.Create_Trim_Collection();
+    HCSPINVOKE.Open_Trim(1);
+    HCSPINVOKE.Trim_NURBS_Surface_By_Poly(2, Floats(0, 0, 0, 1, 1, 0));
+    HCSPINVOKE.Close_Trim();
+    HCSPINVOKE.Set_Trim_Operation(0, "keep");
+    HCSPINVOKE.Delete_Trim(1);
+    HCSPINVOKE.Show_Trim_Count(out n);
+    var buffer = Buffer();
+    HCSPINVOKE.Show_Trim_Operation(0, buffer);
+    Assert.Equal((1, "keep"), (n, buffer.ToString()));
+    HCSPINVOKE.Show_Trim_Poly_Count(1, out _);
+    HCSPINVOKE.Close_Geometry();
+    Assert.Single(Errors);
+  }
 }

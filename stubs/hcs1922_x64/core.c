@@ -142,12 +142,12 @@ Obj *copy_obj(Obj *o, Obj *owner) {
 
 /* paths */
 Obj *cur_seg(void) {
-  for (int i = nopen - 1; i >= 0; i--) if (!strcmp(opens[i].kind, "segment")) return opens[i].o;
+  for (int i = nopen - 1; i >= 0; i--) if (!strcmp(opens[i].kind, "segment") || !strcmp(opens[i].kind, "lod")) return opens[i].o;
   return root;
 }
 Obj *cur(void) {
   for (int i = nopen - 1; i >= 0; i--)
-    if (!strcmp(opens[i].kind, "segment") || !strcmp(opens[i].kind, "geometry")) return opens[i].o;
+    if (strstr("segment geometry face vertex edge", opens[i].kind)) return opens[i].o;
   return root;
 }
 static Obj *child(Obj *s, const char *name, int create) {

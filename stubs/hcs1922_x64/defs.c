@@ -117,3 +117,10 @@ API(void, Show_Pathname_Expansion)(const char *path, char *out) {
   }
   sout(out, res[0] ? res : "/");
 }
+
+/* the engine's own glyphs and line styles, asked for on the open segment or the keyed one */
+static void defaults(Obj *o, const char *what) { if (o) kv_puts(&o->at, what, "on"); }
+API(void, Set_Default_Glyphs)(void) { defaults(cur(), "default glyphs"); }
+API(void, Set_Default_Glyphs_By_Key)(K k) { defaults(KEY(k), "default glyphs"); }
+API(void, Set_Default_Line_Styles)(void) { defaults(cur(), "default line styles"); }
+API(void, Set_Default_Line_Styles_By_K)(K k) { defaults(KEY(k), "default line styles"); }

@@ -97,4 +97,8 @@ int expand(const char *path, char *out);
 /* the net attribute along a key path; net_push makes its holder current until nopen-- */
 Obj *net_obj(int n, const K *k, const char *attr, int quiet, const char *fn);
 int net_push(int n, const K *k, const char *attr, const char *fn);
+/* faces of a shell, mesh or polygon in face-list form (*f allocated); points of a curve sampled */
+int geo_faces(Obj *o, const float **p, int *np, int **f);
+int curve_points(Obj *o, float **out);
+void newell(const float *p, const int *idx, int n, float *out);
 #endif
