@@ -1,0 +1,405 @@
+/*
+ * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
+ * Shell and curve computations (job 9), plain and exact: faces are split into triangles by
+ * ear clipping, insides are found by counting ray crossings, and no geometric kernel is used.
+ */
+#include "hcs.h"
+
+API(K, Insert_Shell)(int np, const float *p, int fl, const int *f);
+typedef struct { int np; const float *p; int fl; const int *f; } Sh;
+typedef struct { float a[3], b[3]; } Seg;
+#define P(s, i) ((s).p + 3 * (i))
+static void sub(const float *a, const float *b, float *o) { for (int i = 0; i < 3; i++) o[i] = a[i] - b[i]; }
+static double dot(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
+static void cross(const float *a, const float *b, float *o) { o[0] = a[1] * b[2] - a[2] * b[1]; o[1] = a[2] * b[0] - a[0] * b[2]; o[2] = a[0] * b[1] - a[1] * b[0]; }
+static int faces_of(Sh s) { int n = 0; for (int i = 0; i < s.fl; i += 1 + abs(s.f[i])) n++; return n; }
+static Obj *shell_key(K k, Sh *s, const char *fn) {
+  Obj *o = key_or_err(k, fn); KV *pe, *fe;
+  if (o && strcmp(o->type, "shell")) { report(fn, 2, E_KEY, 2, "key %lld is a %s, not a shell", (long long)k, o->type); return NULL; }
+  if (!o) return NULL;
+  pe = kv_get(o->geo, "points"); fe = kv_get(o->geo, "faces");
+  s->np = pe ? pe->len / 12 : 0; s->p = pe ? (const float *)pe->d : NULL; s->fl = fe ? fe->len / 4 : 0; s->f = fe ? (const int *)fe->d : NULL;
+  return o;
+}
+
+/* one face split into triangles by ear clipping in the plane that its normal faces most */
+static int ears(const float *p, const int *v, int n, int *out) {
+  float nm[3]; int ax, *r = xalloc((size_t)n * 4 + 4), m = n, t = 0, guard = 0;
+  newell(p, v, n, nm); ax = fabsf(nm[0]) > fabsf(nm[1]) ? (fabsf(nm[0]) > fabsf(nm[2]) ? 0 : 2) : (fabsf(nm[1]) > fabsf(nm[2]) ? 1 : 2);
+  int u = (ax + 1) % 3, w = (ax + 2) % 3; double sg = nm[ax] < 0 ? -1 : 1;
+  for (int i = 0; i < n; i++) r[i] = v[i];
+#define X(i) p[3 * r[i] + u]
+#define Y(i) p[3 * r[i] + w]
+#define AREA(a, b, c) (sg * ((X(b) - X(a)) * (Y(c) - Y(a)) - (X(c) - X(a)) * (Y(b) - Y(a))))
+  for (int i = 0; m > 3 && guard < 2 * n * n; guard++, i = (i + 1) % m) {
+    int a = (i + m - 1) % m, b = i, c = (i + 1) % m, ear = AREA(a, b, c) > 0;
+    for (int j = 0; ear && j < m; j++) if (j != a && j != b && j != c && AREA(a, b, j) >= 0 && AREA(b, c, j) >= 0 && AREA(c, a, j) >= 0) ear = 0;
+    if (!ear && guard < n * n) continue;
+    out[3 * t] = r[a]; out[3 * t + 1] = r[b]; out[3 * t + 2] = r[c]; t++;
+    memmove(r + b, r + b + 1, (size_t)(m - b - 1) * 4); m--; i = a < b ? a - 1 : m - 1;
+  }
+  if (m == 3) { out[3 * t] = r[0]; out[3 * t + 1] = r[1]; out[3 * t + 2] = r[2]; t++; }
+  xfree(r);
+  return t;
+}
+/* every face's triangles, three indices each, with the face each came from */
+static int tris(Sh s, int **t, int **face) {
+  int n = 0, k = 0; *t = xalloc((size_t)s.fl * 12 + 12); if (face) *face = xalloc((size_t)s.fl * 4 + 4);
+  for (int i = 0; i < s.fl; i += 1 + abs(s.f[i]), k++) {
+    int c = abs(s.f[i]) < 3 ? 0 : ears(s.p, s.f + i + 1, abs(s.f[i]), *t + 3 * n);
+    for (int j = 0; face && j < c; j++) (*face)[n + j] = k;
+    n += c;
+  }
+  return n;
+}
+API(void, Compute_Triangulation_Size)(const float *p, int fl, const int *f, int *n) { Sh s = { 0, p, fl, f }; int *t; OUT(n, 4 * tris(s, &t, NULL)); xfree(t); }
+API(void, Compute_Triangulation)(const float *p, int fl, const int *f, int *n, int *out) {
+  Sh s = { 0, p, fl, f }; int *t, c = tris(s, &t, NULL);
+  for (int i = 0; i < c; i++) { out[4 * i] = 3; memcpy(out + 4 * i + 1, t + 3 * i, 12); }
+  OUT(n, 4 * c); xfree(t);
+}
+
+/* a ray from q along a slanted direction crosses the triangle (Moller and Trumbore) */
+static int crosses(const float *q, const float *a, const float *b, const float *c) {
+  const float d[3] = { 1, 0.0137f, 0.0071f }; float e1[3], e2[3], h[3], s[3], r[3];
+  sub(b, a, e1); sub(c, a, e2); cross(d, e2, h); double det = dot(e1, h);
+  if (fabs(det) < 1e-12) return 0;
+  sub(q, a, s); double u = dot(s, h) / det; if (u < 0 || u > 1) return 0;
+  cross(s, e1, r); double v = dot(d, r) / det; if (v < 0 || u + v > 1) return 0;
+  return dot(e2, r) / det > 0;
+}
+static int inside(const float *q, Sh s, const int *t, int nt) {
+  int c = 0; for (int i = 0; i < nt; i++) c += crosses(q, P(s, t[3 * i]), P(s, t[3 * i + 1]), P(s, t[3 * i + 2]));
+  return c & 1;
+}
+API(B, Compute_Point_Inside_Shell)(const float *q, int np, const float *p, int fl, const int *f) { Sh s = { np, p, fl, f }; int *t, n = tris(s, &t, NULL), r = inside(q, s, t, n); xfree(t); return (B)r; }
+API(void, Compute_Points_Inside_Shell)(int n, const float *q, const float *qn, int np, const float *p, int fl, const int *f, const char *opts, int *out) {
+  Sh s = { np, p, fl, f }; int *t, c = tris(s, &t, NULL);
+  for (int i = 0; i < n; i++) out[i] = inside(q + 3 * i, s, t, c);
+  xfree(t);
+}
+
+/* distance from q to the triangle: the nearest of its inside, its edges and its corners */
+static double seg_dist(const float *q, const float *a, const float *b) {
+  float ab[3], aq[3], x[3]; sub(b, a, ab); sub(q, a, aq); double l = dot(ab, ab), t = l > 0 ? dot(aq, ab) / l : 0;
+  t = t < 0 ? 0 : t > 1 ? 1 : t; for (int i = 0; i < 3; i++) x[i] = (float)(aq[i] - t * ab[i]);
+  return sqrt(dot(x, x));
+}
+static double tri_dist(const float *q, const float *a, const float *b, const float *c) {
+  float e1[3], e2[3], n[3], aq[3], t[3]; sub(b, a, e1); sub(c, a, e2); cross(e1, e2, n); sub(q, a, aq);
+  double l = sqrt(dot(n, n)), h = l > 0 ? dot(aq, n) / l : 0, d = seg_dist(q, a, b), e;
+  if ((e = seg_dist(q, b, c)) < d) d = e;
+  if ((e = seg_dist(q, c, a)) < d) d = e;
+  if (l > 0) {
+    const float *v[3] = { a, b, c }; int in = 1;
+    for (int i = 0; i < 3; i++) { float x[3], y[3]; sub(v[(i + 1) % 3], v[i], x); sub(q, v[i], y); cross(x, y, t); in &= dot(t, n) >= 0; }
+    if (in && fabs(h) < d) d = fabs(h);
+  }
+  return d;
+}
+static double shell_dist(const float *q, Sh s, const int *t, const int *tf, int nt, int *face) {
+  double best = HUGE_VAL; OUT(face, -1);
+  for (int i = 0; i < nt; i++) { double d = tri_dist(q, P(s, t[3 * i]), P(s, t[3 * i + 1]), P(s, t[3 * i + 2])); if (d < best) { best = d; OUT(face, tf[i]); } }
+  return best;
+}
+static int distances(int n, const float *q, double tol, Sh s, float *dist, int *faces, B *on) {
+  int *t, *tf, c = tris(s, &t, &tf), hit = 0;
+  for (int i = 0; i < n; i++) {
+    double d = shell_dist(q + 3 * i, s, t, tf, c, faces ? faces + i : NULL);
+    if (dist) dist[i] = (float)d;
+    if (on) on[i] = d <= tol;
+    hit += d <= tol;
+  }
+  xfree(t); xfree(tf);
+  return hit;
+}
+API(B, Compute_Point_On_Shell)(const float *q, double tol, int np, const float *p, int fl, const int *f) { Sh s = { np, p, fl, f }; return (B)distances(1, q, tol, s, NULL, NULL, NULL); }
+API(int, Compute_Points_On_Shell)(int n, const float *q, double tol, int np, const float *p, int fl, const int *f, int *out) {
+  Sh s = { np, p, fl, f }; B *on = xalloc((size_t)n + 1); int c = distances(n, q, tol, s, NULL, NULL, on);
+  for (int i = 0; i < n; i++) out[i] = on[i];
+  xfree(on); return c;
+}
+API(int, Compute_Points_Distance_F_Sh)(int n, const float *q, double tol, int np, const float *p, int fl, const int *f, const char *opts, float *d) { Sh s = { np, p, fl, f }; return distances(n, q, tol, s, d, NULL, NULL); }
+API(int, Compute_Points_Distance_F_S2)(int n, const float *q, double tol, int np, const float *p, int fl, const int *f, const char *opts, float *d, int *faces) { Sh s = { np, p, fl, f }; return distances(n, q, tol, s, d, faces, NULL); }
+
+/* the convex hull of the points' x and y, counter-clockwise from the lowest x (monotone chain) */
+static const float *hull_p;
+static int by_xy(const void *a, const void *b) {
+  const float *p = hull_p + 3 * *(const int *)a, *q = hull_p + 3 * *(const int *)b;
+  return p[0] < q[0] ? -1 : p[0] > q[0] ? 1 : p[1] < q[1] ? -1 : p[1] > q[1];
+}
+static double turn(const float *p, int a, int b, int c) { return ((double)p[3 * b] - p[3 * a]) * ((double)p[3 * c + 1] - p[3 * a + 1]) - ((double)p[3 * b + 1] - p[3 * a + 1]) * ((double)p[3 * c] - p[3 * a]); }
+API(void, Compute_Convex_Hull)(int n, const float *p, int *c, int *out) {
+  int *s = xalloc((size_t)n * 4 + 4), *h = xalloc((size_t)n * 8 + 8), m = 0;
+  for (int i = 0; i < n; i++) s[i] = i;
+  hull_p = p; qsort(s, (size_t)n, sizeof *s, by_xy);
+  for (int i = 0; i < n; i++) { while (m >= 2 && turn(p, h[m - 2], h[m - 1], s[i]) <= 0) m--; h[m++] = s[i]; }
+  for (int i = n - 2, lo = m + 1; i >= 0; i--) { while (m >= lo && turn(p, h[m - 2], h[m - 1], s[i]) <= 0) m--; h[m++] = s[i]; }
+  if (n > 1) m--;
+  OUT(c, m); if (out) memcpy(out, h, (size_t)m * 4);
+  xfree(s); xfree(h);
+}
+
+/* polygon normal and plane by Newell's rule; "left" handedness turns the normal round */
+static int normal_of(int n, const float *p, const char *hand, float *nm) {
+  newell(p, NULL, n, nm); double l = sqrt(dot(nm, nm));
+  if (l <= 0) return 0;
+  for (int i = 0; i < 3; i++) nm[i] = (float)(nm[i] / l * (hand && !strncasecmp(hand, "left", 4) ? -1 : 1));
+  return 1;
+}
+API(B, Compute_Polygon_Normal)(int n, const float *p, const char *hand, float *out) { return (B)normal_of(n, p, hand, out); }
+API(B, Compute_Polygon_Plane)(int n, const float *p, const char *hand, float *out) {
+  float c[3] = { 0, 0, 0 };
+  if (!normal_of(n, p, hand, out)) return 0;
+  for (int i = 0; i < n; i++) for (int j = 0; j < 3; j++) c[j] += p[3 * i + j] / (float)n;
+  out[3] = (float)-dot(out, c);
+  return 1;
+}
+
+/* the faces that share an edge with the face given */
+static int neighbours(K k, int face, int *out, const char *fn) {
+  Sh s; int c = 0, fa = -1, i = 0, g = 0;
+  if (!shell_key(k, &s, fn)) return -1;
+  if (face < 0 || face >= faces_of(s)) { report(fn, 2, E_ARG, 2, "there is no face %d", face); return -1; }
+  for (int j = 0; j < face; j++) i += 1 + abs(s.f[i]);
+  fa = i;
+  for (int j = 0; j < s.fl; j += 1 + abs(s.f[j]), g++) {
+    int shared = 0, na = abs(s.f[fa]), nb = abs(s.f[j]);
+    if (j == fa) continue;
+    for (int x = 0; x < na && !shared; x++) for (int y = 0; y < nb; y++) {
+      int a0 = s.f[fa + 1 + x], a1 = s.f[fa + 1 + (x + 1) % na], b0 = s.f[j + 1 + y], b1 = s.f[j + 1 + (y + 1) % nb];
+      if ((a0 == b0 && a1 == b1) || (a0 == b1 && a1 == b0)) { shared = 1; break; }
+    }
+    if (shared) { if (out) out[c] = g; c++; }
+  }
+  return c;
+}
+API(void, Compute_Face_Neighborhood_Si)(K k, int face, int *n) { int c = neighbours(k, face, NULL, __func__ + 7); if (c >= 0) OUT(n, c); }
+API(void, Compute_Face_Neighborhood)(K k, int face, int *n, int *out) { int c = neighbours(k, face, out, __func__ + 7); if (c >= 0) OUT(n, c); }
+
+/* curves sampled into a polyline */
+static int sampled(K k, float **q, const char *fn) {
+  Obj *o = key_or_err(k, fn); int n = o ? curve_points(o, q) : 0;
+  if (o && !n) report(fn, 2, E_KEY, 2, "a %s is not a curve", o->type);
+  return n;
+}
+API(void, Compute_Pline_From_Crv_Size)(K k, const char *opts, int *n) { float *q; int c = sampled(k, &q, __func__ + 7); if (c) { OUT(n, c); xfree(q); } }
+API(void, Compute_Polyline_From_Curve)(K k, const char *opts, int *n, float *out) { float *q; int c = sampled(k, &q, __func__ + 7); if (c) { OUT(n, c); if (out) memcpy(out, q, (size_t)c * 12); xfree(q); } }
+
+/* points within the tolerance merged, points no face uses dropped, faces of fewer than three
+   distinct points dropped; vmap gives each old point's new index, fmap each old face's (or -1) */
+static void minimize(Sh s, double tol, int *np, float *p, int *fl, int *f, int *vmap, int *fmap) {
+  int *same = xalloc((size_t)s.np * 4 + 4), *used = xalloc((size_t)s.np * 4 + 4), *nf = xalloc((size_t)s.fl * 4 + 4), m = 0, kept = 0, face = 0, nfaces = 0;
+  for (int i = 0; i < s.np; i++) {
+    same[i] = i; used[i] = -1;
+    for (int j = 0; j < i; j++) if (same[j] == j && fabsf(P(s, i)[0] - P(s, j)[0]) <= tol && fabsf(P(s, i)[1] - P(s, j)[1]) <= tol && fabsf(P(s, i)[2] - P(s, j)[2]) <= tol) { same[i] = j; break; }
+  }
+  for (int i = 0; i < s.fl; i += 1 + abs(s.f[i]), face++) {
+    int c = 0, start = m + 1;
+    for (int j = 1; j <= abs(s.f[i]); j++) {
+      int v = same[s.f[i + j]], dup = 0;
+      for (int x = start; x < start + c; x++) dup |= nf[x] == v;
+      if (!dup) nf[start + c++] = v;
+    }
+    if (fmap) fmap[face] = c >= 3 ? nfaces : -1;
+    if (c >= 3) { nf[m] = s.f[i] < 0 ? -c : c; m = start + c; nfaces++; }
+  }
+  for (int i = 0; i < m; i += 1 + abs(nf[i])) for (int j = 1; j <= abs(nf[i]); j++) used[nf[i + j]] = 1;
+  for (int i = 0; i < s.np; i++) if (used[i] > 0) { used[i] = kept; if (p) memcpy(p + 3 * kept, P(s, i), 12); kept++; }
+  for (int i = 0; vmap && i < s.np; i++) vmap[i] = used[same[i]];
+  for (int i = 0; i < m; i += 1 + abs(nf[i])) for (int j = 1; j <= abs(nf[i]); j++) nf[i + j] = used[nf[i + j]];
+  OUT(np, kept); OUT(fl, m); if (f) memcpy(f, nf, (size_t)m * 4);
+  xfree(same); xfree(used); xfree(nf);
+}
+static double tolerance(const char *opts) { char v[256]; return opts && opt_one(opts, "tolerance", v) ? atof(v) : 0; }
+API(void, Compute_Minimized_Shell)(int np, const float *p, int fl, const int *f, const char *opts, int *onp, float *op, int *ofl, int *of, int *vmap, int *fmap) { Sh s = { np, p, fl, f }; minimize(s, tolerance(opts), onp, op, ofl, of, vmap, fmap); }
+API(void, Compute_Optimized_Shell)(int np, const float *p, const float *n, int fl, const int *f, const char *opts, int *onp, float *op, int *ofl, int *of, int *vmap, int *fmap) { Sh s = { np, p, fl, f }; minimize(s, tolerance(opts), onp, op, ofl, of, vmap, fmap); }
+
+/* a new shell in the open segment from the faces given (and the points given), with the maps:
+   each new point's old index, each new face's old index, and each old point's new one or -1 */
+API(K, Compute_Subshell)(K k, int nf, const int *faces, int np, const int *pts, int *new_old, int *face_old, int *old_new) {
+  Sh s; if (!shell_key(k, &s, __func__ + 7)) return 0;
+  int *map = xalloc((size_t)s.np * 4 + 4), *f = xalloc((size_t)s.fl * 4 + 4), m = 0, kept = 0; float *p = xalloc((size_t)s.np * 12 + 4);
+  for (int i = 0; i < s.np; i++) map[i] = -1;
+#define KEEP(v) do { if (map[v] < 0) { map[v] = kept; memcpy(p + 3 * kept, P(s, v), 12); if (new_old) new_old[kept] = v; kept++; } } while (0)
+  for (int i = 0; i < nf; i++) {
+    int at = 0, face = faces[i];
+    if (face < 0 || face >= faces_of(s)) { report(__func__ + 7, 2, E_ARG, 2, "there is no face %d", face); continue; }
+    for (int j = 0; j < face; j++) at += 1 + abs(s.f[at]);
+    f[m] = s.f[at]; for (int j = 1; j <= abs(s.f[at]); j++) { KEEP(s.f[at + j]); f[m + j] = map[s.f[at + j]]; }
+    m += 1 + abs(s.f[at]); if (face_old) face_old[i] = face;
+  }
+  for (int i = 0; i < np; i++) if (pts[i] >= 0 && pts[i] < s.np) KEEP(pts[i]);
+  if (old_new) memcpy(old_new, map, (size_t)s.np * 4);
+  K r = CSharp_Insert_Shell(kept, p, m, f);
+  xfree(map); xfree(f); xfree(p);
+  return r;
+}
+
+/* a shell swept through n offsets: front at the first (its own faces), back at the last (turned
+   round), and a band of quads along each boundary edge, the edges that one face alone uses */
+static K sweep(Sh s, int n, const float *off, K *front, K *back, K *side) {
+  int *f = xalloc((size_t)(s.fl * 2 + s.fl * 5 * n) * 4 + 4), m = 0, fs, fb, sd; float *p = xalloc((size_t)s.np * 12 * (size_t)n + 4);
+  for (int i = 0; i < n; i++) for (int v = 0; v < s.np; v++) for (int c = 0; c < 3; c++) p[3 * (i * s.np + v) + c] = P(s, v)[c] + off[3 * i + c] - off[c];
+  memcpy(f, s.f, (size_t)s.fl * 4); m = fs = s.fl;
+  for (int i = 0; i < s.fl; i += 1 + abs(s.f[i])) { int c = abs(s.f[i]); f[m++] = s.f[i]; for (int j = c; j >= 1; j--) f[m++] = s.f[i + j] + (n - 1) * s.np; }
+  fb = m;
+  for (int i = 0; i < s.fl; i += 1 + abs(s.f[i]))
+    for (int j = 0, c = abs(s.f[i]); j < c; j++) {
+      int a = s.f[i + 1 + j], b = s.f[i + 1 + (j + 1) % c], uses = 0;
+      for (int x = 0; x < s.fl; x += 1 + abs(s.f[x])) for (int y = 0, d = abs(s.f[x]); y < d; y++) { int u = s.f[x + 1 + y], w = s.f[x + 1 + (y + 1) % d]; uses += (u == a && w == b) || (u == b && w == a); }
+      for (int st = 0; uses == 1 && st + 1 < n; st++) { int *q = f + m; q[0] = 4; q[1] = b + st * s.np; q[2] = a + st * s.np; q[3] = a + (st + 1) * s.np; q[4] = b + (st + 1) * s.np; m += 5; }
+    }
+  sd = m;
+  K all = CSharp_Insert_Shell(s.np * n, p, m, f);
+  if (front) *front = CSharp_Insert_Shell(s.np * n, p, fs, f);
+  if (back) *back = CSharp_Insert_Shell(s.np * n, p, fb - fs, f + fs);
+  if (side) *side = CSharp_Insert_Shell(s.np * n, p, sd - fb, f + fb);
+  xfree(f); xfree(p);
+  return all;
+}
+API(K, Compute_Swept_Shell)(K k, const float *d, K *front, K *back, K *side, const char *opts) {
+  Sh s; float off[6] = { 0, 0, 0, d[0], d[1], d[2] };
+  return shell_key(k, &s, __func__ + 7) ? sweep(s, 2, off, front, back, side) : 0;
+}
+API(void, Compute_Swept_Shell_Along_P)(K k, int n, const float *path, const char *opts) {
+  Sh s;
+  if (n < 2) { ERR(E_ARG, "a path needs two points, not %d", n); return; }
+  if (shell_key(k, &s, __func__ + 7)) sweep(s, n, path, NULL, NULL, NULL);
+}
+
+/* where a triangle crosses the plane n.x = d: the segment between the two edges that cross it */
+static int plane_cut(const float *const v[3], const float *n, double d, float *a, float *b) {
+  double s[3]; int c = 0; float *o[2] = { a, b };
+  for (int i = 0; i < 3; i++) s[i] = dot(n, v[i]) - d;
+  for (int i = 0; i < 3; i++) {
+    int j = (i + 1) % 3;
+    if ((s[i] < 0) == (s[j] < 0) || c == 2) continue;
+    double t = s[i] / (s[i] - s[j]); for (int x = 0; x < 3; x++) o[c][x] = (float)(v[i][x] + t * (v[j][x] - v[i][x]));
+    c++;
+  }
+  return c == 2;
+}
+/* the segment that two triangles share: each cut by the other's plane, the overlap of the two */
+static int tri_tri(const float *const u[3], const float *const v[3], Seg *out) {
+  float e1[3], e2[3], n1[3], n2[3], dir[3], a1[3], b1[3], a2[3], b2[3];
+  sub(u[1], u[0], e1); sub(u[2], u[0], e2); cross(e1, e2, n1); sub(v[1], v[0], e1); sub(v[2], v[0], e2); cross(e1, e2, n2);
+  cross(n1, n2, dir);
+  if (dot(dir, dir) < 1e-18 || !plane_cut(v, n1, dot(n1, u[0]), a2, b2) || !plane_cut(u, n2, dot(n2, v[0]), a1, b1)) return 0;
+  double ta = dot(dir, a1), tb = dot(dir, b1), tc = dot(dir, a2), td = dot(dir, b2);
+  double lo = fmax(fmin(ta, tb), fmin(tc, td)), hi = fmin(fmax(ta, tb), fmax(tc, td));
+  if (lo >= hi || tb == ta) return 0;
+  for (int x = 0; x < 3; x++) { out->a[x] = (float)(a1[x] + (lo - ta) / (tb - ta) * (b1[x] - a1[x])); out->b[x] = (float)(a1[x] + (hi - ta) / (tb - ta) * (b1[x] - a1[x])); }
+  return 1;
+}
+/* segments joined end to end into polylines: lens gets each one's point count */
+static int near(const float *a, const float *b) { return fabsf(a[0] - b[0]) < 1e-5f && fabsf(a[1] - b[1]) < 1e-5f && fabsf(a[2] - b[2]) < 1e-5f; }
+static int chain(Seg *s, int n, float *pts, int *lens, int *total) {
+  B *used = xalloc((size_t)n + 1); float *q = xalloc((size_t)n * 24 + 24); int lines = 0, all = 0;
+  for (int i = 0; i < n; i++) {
+    if (used[i]) continue;
+    int c = 2, grew = 1; used[i] = 1; memcpy(q, s[i].a, 12); memcpy(q + 3, s[i].b, 12);
+    while (grew) {
+      grew = 0;
+      for (int j = 0; j < n; j++) {
+        if (used[j]) continue;
+        const float *add = near(s[j].a, q + 3 * (c - 1)) || near(s[j].a, q) ? s[j].b : near(s[j].b, q + 3 * (c - 1)) || near(s[j].b, q) ? s[j].a : NULL;
+        if (!add) continue;
+        if (near(add == s[j].b ? s[j].a : s[j].b, q + 3 * (c - 1))) memcpy(q + 3 * c, add, 12);
+        else { memmove(q + 3, q, (size_t)c * 12); memcpy(q, add, 12); }
+        used[j] = 1; c++; grew = 1;
+      }
+    }
+    if (pts) memcpy(pts + 3 * all, q, (size_t)c * 12);
+    if (lens) lens[lines] = c;
+    lines++; all += c;
+  }
+  OUT(total, all); xfree(used); xfree(q);
+  return lines;
+}
+/* the segments where the faces of two shells meet */
+static int meet(Sh a, Sh b, Seg **out) {
+  int *ta, *tb, na = tris(a, &ta, NULL), nb = tris(b, &tb, NULL), c = 0; *out = xalloc((size_t)na * (size_t)nb * sizeof **out + sizeof **out);
+  for (int i = 0; i < na; i++) for (int j = 0; j < nb; j++) {
+    const float *u[3] = { P(a, ta[3 * i]), P(a, ta[3 * i + 1]), P(a, ta[3 * i + 2]) }, *v[3] = { P(b, tb[3 * j]), P(b, tb[3 * j + 1]), P(b, tb[3 * j + 2]) };
+    c += tri_tri(u, v, *out + c);
+  }
+  xfree(ta); xfree(tb);
+  return c;
+}
+static int intersect(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *lens, int *npts, float *pts) {
+  Sh a = { np1, p1, fl1, f1 }, b = { np2, p2, fl2, f2 }; Seg *s; int n = meet(a, b, &s), lines = chain(s, n, pts, lens, npts);
+  OUT(nl, lines); xfree(s);
+  return lines;
+}
+API(int, Show_Intersect_Polyline_Size)(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *npts) { return intersect(np1, p1, fl1, f1, np2, p2, fl2, f2, nl, NULL, npts, NULL); }
+API(int, Compute_Intersect_Polyline)(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *lens, int *npts, float *pts) { return intersect(np1, p1, fl1, f1, np2, p2, fl2, f2, nl, lens, npts, pts); }
+
+/* the cap where a plane (a, b, c, d: ax + by + cz + d = 0) cuts the shells keyed, or those under
+   the segments keyed: each closed loop of the cut is one face */
+static int cut(Obj *o, const float *pl, Seg **s, int n, int *cap) {
+  Sh sh; int *t, nt;
+  for (Obj *k = o->kids; k; k = k->next) n = cut(k, pl, s, n, cap);
+  if (strcmp(o->type, "shell") || !shell_key(o->key, &sh, "Compute_Capping_Shell")) return n;
+  nt = tris(sh, &t, NULL);
+  if (n + nt > *cap) { Seg *m = xalloc(sizeof *m * (size_t)(*cap = (n + nt) * 2)); if (n) memcpy(m, *s, sizeof *m * (size_t)n); xfree(*s); *s = m; }
+  for (int i = 0; i < nt; i++) { const float *v[3] = { P(sh, t[3 * i]), P(sh, t[3 * i + 1]), P(sh, t[3 * i + 2]) }; n += plane_cut(v, pl, -pl[3], (*s)[n].a, (*s)[n].b); }
+  xfree(t);
+  return n;
+}
+API(K, Compute_Capping_Shell)(int nk, const K *keys, const float *pl) {
+  Seg *s = NULL; int n = 0, cap = 0, total, lines;
+  for (int i = 0; i < nk; i++) { Obj *o = KEY(keys[i]); if (o) n = cut(o, pl, &s, n, &cap); }
+  lines = chain(s, n, NULL, NULL, &total);
+  float *p = xalloc((size_t)total * 12 + 4); int *lens = xalloc((size_t)lines * 4 + 4), *f = xalloc((size_t)(total + lines) * 4 + 4), m = 0, at = 0; K r = 0;
+  chain(s, n, p, lens, NULL);
+  for (int i = 0; i < lines; at += lens[i++]) {
+    int c = lens[i] - (lens[i] > 3 && near(p + 3 * at, p + 3 * (at + lens[i] - 1)));
+    if (c < 3) continue;
+    f[m++] = c; for (int j = 0; j < c; j++) f[m++] = at + j;
+  }
+  if (m) r = CSharp_Insert_Shell(total, p, m, f); else ERR(E_ARG, "the plane cuts none of the shells");
+  xfree(s); xfree(p); xfree(lens); xfree(f);
+  return r;
+}
+
+/* which faces of a lie inside b: the middle of each face's first triangle, by ray crossings */
+static void faces_inside(Sh a, Sh b, B *in) {
+  int *ta, *fa, na = tris(a, &ta, &fa), *tb, nb = tris(b, &tb, NULL), last = -1;
+  for (int i = 0; i < na; i++) {
+    float c[3]; if (fa[i] == last) continue;
+    for (int x = 0; x < 3; x++) c[x] = (P(a, ta[3 * i])[x] + P(a, ta[3 * i + 1])[x] + P(a, ta[3 * i + 2])[x]) / 3;
+    in[last = fa[i]] = (B)inside(c, b, tb, nb);
+  }
+  xfree(ta); xfree(fa); xfree(tb);
+}
+/* faces of s where in[face] is want, added to f with points offset by base, turned round if asked */
+static int take(Sh s, const B *in, int want, int base, int turn, int *f, int m) {
+  for (int i = 0, face = 0; i < s.fl; i += 1 + abs(s.f[i]), face++) {
+    int c = abs(s.f[i]); if (in[face] != want) continue;
+    f[m++] = s.f[i]; for (int j = 0; j < c; j++) f[m++] = base + s.f[i + 1 + (turn ? c - 1 - j : j)];
+  }
+  return m;
+}
+API(K, Compute_Boolean_Shell)(int np1, const float *p1, const float *n1, int fl1, const int *f1, int np2, const float *p2, const float *n2, int fl2, const int *f2, const char *opts) {
+  Sh a = { np1, p1, fl1, f1 }, b = { np2, p2, fl2, f2 };
+  int op = opts && strstr(opts, "subtract") ? 's' : opts && strstr(opts, "intersect") ? 'i' : 'u', m;
+  B *ina = xalloc((size_t)fl1 + 1), *inb = xalloc((size_t)fl2 + 1); int *f = xalloc((size_t)(fl1 + fl2) * 4 + 4); float *p = xalloc((size_t)(np1 + np2) * 12 + 4);
+  faces_inside(a, b, ina); faces_inside(b, a, inb);
+  memcpy(p, p1, (size_t)np1 * 12); memcpy(p + 3 * np1, p2, (size_t)np2 * 12);
+  m = take(a, ina, op == 'i', 0, 0, f, 0);
+  m = take(b, inb, op != 'u', np1, op == 's', f, m);
+  Sh r = { np1 + np2, p, m, f }; int nnp, nfl, *nf = xalloc((size_t)m * 4 + 4); float *np_ = xalloc((size_t)(np1 + np2) * 12 + 4);
+  minimize(r, 0, &nnp, np_, &nfl, nf, NULL, NULL);
+  K key = CSharp_Insert_Shell(nnp, np_, nfl, nf);
+  xfree(ina); xfree(inb); xfree(f); xfree(p); xfree(nf); xfree(np_);
+  return key;
+}
+/* "in" when every point of the first shell lies inside the second and no faces meet, "out"
+   when every one lies outside and none meet, else "clash" */
+API(void, Compute_Shell_Enclosure)(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, char *out) {
+  Sh a = { np1, p1, fl1, f1 }, b = { np2, p2, fl2, f2 }; Seg *s; int *t, nt = tris(b, &t, NULL), in = 0, met = meet(a, b, &s);
+  for (int i = 0; i < np1; i++) in += inside(P(a, i), b, t, nt);
+  sout(out, met ? "clash" : in == np1 ? "in" : in == 0 ? "out" : "clash");
+  xfree(t); xfree(s);
+}
