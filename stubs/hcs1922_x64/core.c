@@ -212,7 +212,7 @@ static Obj *parent_of(const char *path, char *name) {
 
 void reset_all(void) {
   if (root) del_obj(root);
-  kv_free(&defs); search_reset();
+  kv_free(&defs); search_reset(); select_reset();
   nopen = 0; nall = 0; nextkey = -1; haserr = 0; nhandlers = 0; nmap = 0;
   if (all) { xfree(all); all = NULL; capall = 0; }
   root = new_obj(NULL, "segment"); root->name = xstrdup("");

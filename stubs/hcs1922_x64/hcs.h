@@ -92,6 +92,7 @@ int pop_open(const char *kind, const char *fn);
 void reset_all(void);
 API(void, Report_Error)(int cat, int spec, int sev, int msgc, char **msgv, int stackc, char **stackv);
 void search_reset(void);
+void select_reset(void);
 void mem_usage(int *a, int *b);
 int expand(const char *path, char *out);
 /* the net attribute along a key path; net_push makes its holder current until nopen-- */
