@@ -12,6 +12,6 @@ public class ExportTests {
       .Where(e => e != null)
       .ToList();
     Assert.NotEmpty(entries);
-    Assert.Empty(entries.Where(e => !NativeLibrary.TryGetExport(handle, e, out _)));
+    Assert.DoesNotContain(entries, e => !NativeLibrary.TryGetExport(handle, e, out _));
   }
 }

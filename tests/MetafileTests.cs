@@ -28,4 +28,10 @@ public class MetafileTests : Engine {
     Assert.Equal(new[] { 3, 0, 1, 2 }, faces);
     Assert.Empty(Errors);
   }
+
+  [Fact]
+  public void MissingMetafileIsReported() {
+    HCSPINVOKE.Read_Metafile(Path.Combine(Path.GetTempPath(), "no-such.hmf"), "/copy", "");
+    Assert.Single(Errors);
+  }
 }

@@ -16,4 +16,22 @@ public class TextTests : Engine {
     Assert.Equal("añ😀", back.ToString());
     Assert.Empty(Errors);
   }
+
+  [Fact]
+  public void ColoursConvertAndUnknownNamesAreReported() {
+    var rgb = new float[3];
+    Assert.True(HCSPINVOKE.Compute_Color_By_Value("hls", Floats(120, 0.5f, 1), "rgb", rgb));
+    Assert.Equal(Floats(0, 1, 0), rgb);
+    HCSPINVOKE.Define_Color_Name("leaf", "leafer", "leafish", "hls (120,0.5,1)");
+    Assert.True(HCSPINVOKE.Compute_Color("leaf", "rgb", rgb));
+    Assert.Equal(Floats(0, 1, 0), rgb);
+    Assert.False(HCSPINVOKE.Compute_Color("nocolour", "rgb", rgb));
+    Assert.False(HCSPINVOKE.Compute_Color_By_Value("rgb", rgb, "cmyk", rgb));
+    Assert.Equal(2, Errors.Count);
+
+    var piece = Buffer();
+    Assert.True(HCSPINVOKE.Parse_String("a/b/c", "/", 1, piece));
+    Assert.Equal("b", piece.ToString());
+    Assert.False(HCSPINVOKE.Parse_String("a/b/c", "/", 3, piece));
+  }
 }
