@@ -413,9 +413,19 @@ NET_DEF(Line_Style, (int c, const K *k, const char *n, char *b), path_ok(c, k, "
 NET_DEF(Line_Style_Size, (int c, const K *k, const char *n, int *l), path_ok(c, k, "PShow_Net_Line_Style_Size"), CSharp_Show_Line_Style_Size(n, l))
 NET_DEF(Shader, (int c, const K *k, const char *n, char *o, char *s), path_ok(c, k, "PShow_Net_Shader"), CSharp_Show_Shader(n, o, s))
 API(K, PShow_Net_Named_Style)(int c, const K *k, const char *n, char *b) { return path_ok(c, k, "PShow_Net_Named_Style") ? CSharp_Show_Named_Style(n, b) : 0; }
+/* the image whose format names it as the texture's source */
+static K image_named(Obj *o, const char *name) {
+  char v[256]; K r;
+  for (Obj *k = o->kids; k; k = k->next) {
+    if (!strcmp(k->type, "image") && opt_one(kv_get(k->geo, "format")->d, "name", v) && !strcasecmp(v, name)) return k->key;
+    if ((r = image_named(k, name))) return r;
+  }
+  return 0;
+}
 API(void, PShow_Net_Texture)(int c, const K *k, const char *n, char *b, K *img) {
+  char def[8192] = "", src[256];
   if (!path_ok(c, k, "PShow_Net_Texture")) return;
-  CSharp_Show_Texture(n, b); OUT(img, 0);
+  CSharp_Show_Texture(n, def); sout(b, def); OUT(img, opt_one(def, "source", src) ? image_named(root, src) : 0);
 }
 API(void, PShow_One_Net_Shader_Option)(int c, const K *k, const char *n, const char *o, char *b) {
   char opts[8192] = "";
