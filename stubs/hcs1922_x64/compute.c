@@ -9,9 +9,6 @@ API(K, Insert_Shell)(int np, const float *p, int fl, const int *f);
 typedef struct { int np; const float *p; int fl; const int *f; } Sh;
 typedef struct { float a[3], b[3]; } Seg;
 #define P(s, i) ((s).p + 3 * (i))
-static void sub(const float *a, const float *b, float *o) { for (int i = 0; i < 3; i++) o[i] = a[i] - b[i]; }
-static double dot(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
-static void cross(const float *a, const float *b, float *o) { o[0] = a[1] * b[2] - a[2] * b[1]; o[1] = a[2] * b[0] - a[0] * b[2]; o[2] = a[0] * b[1] - a[1] * b[0]; }
 static int faces_of(Sh s) { int n = 0; for (int i = 0; i < s.fl; i += 1 + abs(s.f[i])) n++; return n; }
 static Obj *shell_key(K k, Sh *s, const char *fn) {
   Obj *o = key_or_err(k, fn); KV *pe, *fe;
@@ -59,15 +56,16 @@ API(void, Compute_Triangulation)(const float *p, int fl, const int *f, int *n, i
   OUT(n, 4 * c); xfree(t);
 }
 
-/* a ray from q along a slanted direction crosses the triangle (Moller and Trumbore) */
-static int crosses(const float *q, const float *a, const float *b, const float *c) {
-  const float d[3] = { 1, 0.0137f, 0.0071f }; float e1[3], e2[3], h[3], s[3], r[3];
+double ray_tri(const float *o, const float *d, const float *a, const float *b, const float *c) {
+  float e1[3], e2[3], h[3], s[3], r[3];
   sub(b, a, e1); sub(c, a, e2); cross(d, e2, h); double det = dot(e1, h);
-  if (fabs(det) < 1e-12) return 0;
-  sub(q, a, s); double u = dot(s, h) / det; if (u < 0 || u > 1) return 0;
-  cross(s, e1, r); double v = dot(d, r) / det; if (v < 0 || u + v > 1) return 0;
-  return dot(e2, r) / det > 0;
+  if (fabs(det) < 1e-12) return -1;
+  sub(o, a, s); double u = dot(s, h) / det; if (u < 0 || u > 1) return -1;
+  cross(s, e1, r); double v = dot(d, r) / det; if (v < 0 || u + v > 1) return -1;
+  return dot(e2, r) / det;
 }
+/* a ray from q along a slanted direction crosses the triangle */
+static int crosses(const float *q, const float *a, const float *b, const float *c) { const float d[3] = { 1, 0.0137f, 0.0071f }; return ray_tri(q, d, a, b, c) > 0; }
 static int inside(const float *q, Sh s, const int *t, int nt) {
   int c = 0; for (int i = 0; i < nt; i++) c += crosses(q, P(s, t[3 * i]), P(s, t[3 * i + 1]), P(s, t[3 * i + 2]));
   return c & 1;

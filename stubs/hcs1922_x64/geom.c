@@ -485,20 +485,17 @@ int geo_faces(Obj *o, const float **p, int *np, int **f) {
 /* curves sampled into points: circles and arcs through their three points, ellipses, NURBS */
 #define SEGS 32
 static void v3(float *o, const float *a, double s, const float *b, double t, const float *c) { for (int i = 0; i < 3; i++) o[i] = (float)(a[i] + s * b[i] + t * c[i]); }
-static double dot3(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
-static void cross3(const float *a, const float *b, float *o) { o[0] = a[1] * b[2] - a[2] * b[1]; o[1] = a[2] * b[0] - a[0] * b[2]; o[2] = a[0] * b[1] - a[1] * b[0]; }
-static void unit3(float *a) { double l = sqrt(dot3(a, a)); if (l > 0) for (int i = 0; i < 3; i++) a[i] = (float)(a[i] / l); }
 /* centre c and the in-plane axes u, v (length r) of the circle through p[0..2]; angles of p[1], p[2] */
 static void circle3(const float *p, float *c, float *u, float *v, double *t1, double *t2) {
   float a[3], b[3], n[3], w[3], x[3], y[3];
   for (int i = 0; i < 3; i++) { a[i] = p[i] - p[6 + i]; b[i] = p[3 + i] - p[6 + i]; }
-  cross3(a, b, n); double nn = dot3(n, n), aa = dot3(a, a), bb = dot3(b, b);
+  cross(a, b, n); double nn = dot(n, n), aa = dot(a, a), bb = dot(b, b);
   for (int i = 0; i < 3; i++) w[i] = (float)(aa * b[i] - bb * a[i]);
-  cross3(w, n, x);
+  cross(w, n, x);
   for (int i = 0; i < 3; i++) c[i] = (float)(p[6 + i] + (nn > 0 ? x[i] / (2 * nn) : 0));
   for (int i = 0; i < 3; i++) u[i] = p[i] - c[i];
-  unit3(n); cross3(n, u, v);
-  for (int j = 1; j <= 2; j++) { for (int i = 0; i < 3; i++) y[i] = p[3 * j + i] - c[i]; double t = atan2(dot3(y, v), dot3(y, u)); if (t < 0) t += 2 * M_PI; *(j == 1 ? t1 : t2) = t; }
+  unit(n, n); cross(n, u, v);
+  for (int j = 1; j <= 2; j++) { for (int i = 0; i < 3; i++) y[i] = p[3 * j + i] - c[i]; double t = atan2(dot(y, v), dot(y, u)); if (t < 0) t += 2 * M_PI; *(j == 1 ? t1 : t2) = t; }
 }
 /* a rational B-spline point by de Boor's rule at parameter t */
 static void deboor(int deg, int n, const float *p, const float *w, const float *kn, double t, float *out) {
@@ -527,7 +524,7 @@ int curve_points(Obj *o, float **out) {
   } else if (!strcmp(t, "circle") && kv_get(o->geo, "radius")) {
     float *nm = (float *)kv_get(o->geo, "normal")->d, ax[3] = { 1, 0, 0 }, r = getf(o, "radius");
     if (fabs(nm[0]) > 0.9) { ax[0] = 0; ax[1] = 1; }
-    cross3(nm, ax, u); unit3(u); cross3(nm, u, v); unit3(v);
+    cross(nm, ax, u); unit(u, u); cross(nm, u, v); unit(v, v);
     for (int i = 0; i < 3; i++) { u[i] *= r; v[i] *= r; c[i] = p[i]; }
   } else if (strstr(t, "ellip")) {
     memcpy(c, p, 12); for (int i = 0; i < 3; i++) { u[i] = p[3 + i] - c[i]; v[i] = p[6 + i] - c[i]; }

@@ -98,6 +98,22 @@ int expand(const char *path, char *out);
 /* the net attribute along a key path; net_push makes its holder current until nopen-- */
 Obj *net_obj(int n, const K *k, const char *attr, int quiet, const char *fn);
 int net_push(int n, const K *k, const char *attr, const char *fn);
+/* three-float vectors */
+static inline double dot(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
+static inline void sub(const float *a, const float *b, float *o) { for (int i = 0; i < 3; i++) o[i] = a[i] - b[i]; }
+static inline void cross(const float *a, const float *b, float *o) {
+  float r[3] = { a[1] * b[2] - a[2] * b[1], a[2] * b[0] - a[0] * b[2], a[0] * b[1] - a[1] * b[0] };
+  memcpy(o, r, sizeof r);
+}
+/* a in unit length into o; 0, with o left as it was, when a has no length */
+static inline int unit(const float *a, float *o) {
+  double l = sqrt(dot(a, a));
+  if (l == 0) return 0;
+  for (int i = 0; i < 3; i++) o[i] = (float)(a[i] / l);
+  return 1;
+}
+/* where the ray o + t d meets the triangle a, b, c: t, or -1 when it misses (Moller and Trumbore) */
+double ray_tri(const float *o, const float *d, const float *a, const float *b, const float *c);
 /* faces of a shell, mesh or polygon in face-list form (*f allocated); points of a curve sampled */
 int geo_faces(Obj *o, const float **p, int *np, int **f);
 int curve_points(Obj *o, float **out);

@@ -13,7 +13,6 @@ void newell(const float *p, const int *idx, int n, float *out) {
     out[0] += (a[1] - b[1]) * (a[2] + b[2]); out[1] += (a[2] - b[2]) * (a[0] + b[0]); out[2] += (a[0] - b[0]) * (a[1] + b[1]);
   }
 }
-static void unit(float *v) { double l = sqrt((double)v[0] * v[0] + (double)v[1] * v[1] + (double)v[2] * v[2]); if (l > 0) for (int i = 0; i < 3; i++) v[i] = (float)(v[i] / l); }
 
 static Obj *holder(K k, const char *fn) {
   Obj *o = key_or_err(k, fn);
@@ -164,7 +163,7 @@ static void face_normal(Obj *o, int face, float *n) {
   const float *p; int np, *f, m = geo_faces(o, &p, &np, &f), i = 0;
   for (; i < m && face > 0; face--) i += 1 + abs(f[i]);
   n[0] = n[1] = n[2] = 0;
-  if (i < m) { newell(p, f + i + 1, abs(f[i]), n); unit(n); }
+  if (i < m) { newell(p, f + i + 1, abs(f[i]), n); unit(n, n); }
   xfree(f);
 }
 static void vertex_normal(Obj *o, int v, float *n) {
@@ -172,9 +171,9 @@ static void vertex_normal(Obj *o, int v, float *n) {
   n[0] = n[1] = n[2] = 0;
   for (int i = 0; i < m; i += 1 + abs(f[i])) {
     int uses = 0; for (int j = 1; j <= abs(f[i]); j++) uses |= f[i + j] == v;
-    if (uses) { newell(p, f + i + 1, abs(f[i]), a); unit(a); for (int c = 0; c < 3; c++) n[c] += a[c]; }
+    if (uses) { newell(p, f + i + 1, abs(f[i]), a); unit(a, a); for (int c = 0; c < 3; c++) n[c] += a[c]; }
   }
-  unit(n); xfree(f);
+  unit(n, n); xfree(f);
 }
 static void net_normals(K k, const char *what, char kind, int off, int n, float *v, const char *fn) {
   Obj *o = in_range(k, kind, off, n, NULL, fn); char nm[256];

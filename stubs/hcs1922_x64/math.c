@@ -59,17 +59,6 @@ static void xform(const float *p, const float *m, float *o) {
   if (r[3] == 0) r[3] = 1;
   for (int j = 0; j < 3; j++) o[j] = (float)(r[j] / r[3]);
 }
-static double dot(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
-static void cross(const float *a, const float *b, float *o) {
-  float r[3] = { a[1] * b[2] - a[2] * b[1], a[2] * b[0] - a[0] * b[2], a[0] * b[1] - a[1] * b[0] };
-  memcpy(o, r, sizeof r);
-}
-static int unit(const float *a, float *o) {
-  double l = sqrt(dot(a, a));
-  if (l == 0) return 0;
-  for (int i = 0; i < 3; i++) o[i] = (float)(a[i] / l);
-  return 1;
-}
 
 API(void, Compute_Identity_Matrix)(float *m) { ident(m); }
 API(void, Compute_Translation_Matrix)(double x, double y, double z, float *m) { ident(m); m[12] = (float)x; m[13] = (float)y; m[14] = (float)z; }

@@ -130,19 +130,9 @@ API(int, Compute_Selection_By_Polylin)(const char *display, const char *start, c
   return pick(display, start, action, n ? p[0] : 0, n ? p[1] : 0, along, &c, __func__ + 7);
 }
 /* along a ray: faces it passes through (fan triangles), and points within the proximity of it */
-static double ray_tri(const float *o, const float *d, const float *a, const float *b, const float *c) {
-  double e1[3], e2[3], h[3], s[3], q[3], det, u, v;
-  for (int i = 0; i < 3; i++) { e1[i] = b[i] - a[i]; e2[i] = c[i] - a[i]; s[i] = o[i] - a[i]; }
-  h[0] = d[1] * e2[2] - d[2] * e2[1]; h[1] = d[2] * e2[0] - d[0] * e2[2]; h[2] = d[0] * e2[1] - d[1] * e2[0];
-  det = e1[0] * h[0] + e1[1] * h[1] + e1[2] * h[2]; if (fabs(det) < 1e-12) return -1;
-  u = (s[0] * h[0] + s[1] * h[1] + s[2] * h[2]) / det; if (u < 0 || u > 1) return -1;
-  q[0] = s[1] * e1[2] - s[2] * e1[1]; q[1] = s[2] * e1[0] - s[0] * e1[2]; q[2] = s[0] * e1[1] - s[1] * e1[0];
-  v = (d[0] * q[0] + d[1] * q[1] + d[2] * q[2]) / det; if (v < 0 || u + v > 1) return -1;
-  return (e2[0] * q[0] + e2[1] * q[1] + e2[2] * q[2]) / det;
-}
 static int ray(Obj *o, Hit *h, const void *cv) {
   const Ctx *c = cv; const float *org = c->p, *dir = c->p + 3, *fp; float *p; int np, *f, m = geo_faces(o, &fp, &np, &f), n = points(o, &p);
-  double best = HUGE_VAL, dd = (double)dir[0] * dir[0] + (double)dir[1] * dir[1] + (double)dir[2] * dir[2];
+  double best = HUGE_VAL, dd = dot(dir, dir);
   for (int i = 0, face = 0; i < m; i += 1 + abs(f[i]), face++)
     for (int j = 2; j < abs(f[i]); j++) { double t = ray_tri(org, dir, fp + 3 * f[i + 1], fp + 3 * f[i + j], fp + 3 * f[i + j + 1]); if (t >= 0 && t < best) { best = t; h->f = face; } }
   for (int i = 0; !m && i < n && dd > 0; i++) {
