@@ -247,8 +247,8 @@ API(void, Delete_Specific_Shell_Points)(K k, int n, const int *which) {
 }
 
 /* text: its position, its bytes and their encoding */
-static int enc_unit(const char *enc) { return !enc ? 1 : strstr(enc, "32") ? 4 : (strstr(enc, "16") || !strcasecmp(enc, "unicode")) ? 2 : 1; }
-static int enc_len(const B *s, int unit) { int n = 0; for (;; n++) { int z = 1; for (int j = 0; j < unit; j++) z &= !s[n * unit + j]; if (z) return n; } }
+int enc_unit(const char *enc) { return !enc ? 1 : strstr(enc, "32") ? 4 : (strstr(enc, "16") || !strcasecmp(enc, "unicode")) ? 2 : 1; }
+int enc_len(const B *s, int u) { int n = 0; for (;; n++) { int z = 1; for (int j = 0; j < u; j++) z &= !s[n * u + j]; if (z) return n; } }
 static K text(double x, double y, double z, const char *enc, const B *s) {
   int u = enc_unit(enc); Obj *o = new_item("text");
   edit(o, "points", 3, x, y, z); puts_(o, "encoding", enc); put(o, "text", s, (enc_len(s, u) + 1) * u);

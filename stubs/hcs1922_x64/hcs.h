@@ -60,6 +60,8 @@ void kv_free(KV **l);
 Obj *obj_by_key(K k);
 Obj *key_or_err(K k, const char *fn);
 #define KEY(k) key_or_err(k, __func__ + 7)
+/* an API function's own name, without "CSharp_" */
+#define FN (__func__ + 7)
 Obj *seg_path(const char *path, int create);
 Obj *path_or_err(const char *path, const char *fn);
 #define PATH(p) path_or_err(p, __func__ + 7)
@@ -98,6 +100,9 @@ int expand(const char *path, char *out);
 /* the net attribute along a key path; net_push makes its holder current until nopen-- */
 Obj *net_obj(int n, const K *k, const char *attr, int quiet, const char *fn);
 int net_push(int n, const K *k, const char *attr, const char *fn);
+/* bytes of one unit of text in the named encoding, and the units before a zero one */
+int enc_unit(const char *enc);
+int enc_len(const B *s, int u);
 /* three-float vectors */
 static inline double dot(const float *a, const float *b) { return (double)a[0] * b[0] + (double)a[1] * b[1] + (double)a[2] * b[2]; }
 static inline void sub(const float *a, const float *b, float *o) { for (int i = 0; i < 3; i++) o[i] = a[i] - b[i]; }

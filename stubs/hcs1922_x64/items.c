@@ -79,7 +79,6 @@ static int mshow_colour(K k, const char *base, const char *type, char kind, int 
   xfree(a); xfree(b);
   return c;
 }
-#define FN (__func__ + 7)
 API(void, MSet_Face_Colors_By_Value)(K k, const char *t, int off, const char *space, int n, const float *v) { mset_colour(k, "face color", NULL, 'f', off, n, NULL, v, 12, FN); }
 API(void, MSet_Face_Colors_By_FIndex)(K k, const char *t, int off, int n, const float *v) { mset_colour(k, "face color", NULL, 'f', off, n, NULL, v, 4, FN); }
 API(void, MSet_Spec_Face_Col_By_Value)(K k, int n, const int *w, const char *space, const float *v) { mset_colour(k, "face color", NULL, 'f', 0, n, w, v, 12, FN); }

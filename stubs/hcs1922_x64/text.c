@@ -19,12 +19,8 @@ static int has(const char *enc, const char *w) {
 }
 /* characters of s: code points in UTF-8, or units of 1, 2 or 4 bytes up to a zero unit */
 static int utf8_len(const char *s) { int n = 0; for (; s && *s; s++) n += (*s & 0xC0) != 0x80; return n; }
-static int units(const char *enc, const B *s) {
-  int u = !enc ? 1 : strstr(enc, "32") ? 4 : strstr(enc, "16") || !strcasecmp(enc, "unicode") ? 2 : 1, n = 0;
-  if (u == 1) return has(enc, "utf8") || has(enc, "utf-8") ? utf8_len((const char *)s) : (int)strlen((const char *)s);
-  for (;; n++) { int z = 1; for (int j = 0; j < u; j++) z &= !s[n * u + j]; if (z) return n; }
-}
-static Obj *seg_or_err(const char *seg, const char *fn) { return path_or_err(seg, fn); }
+static int is_utf8(const char *enc) { return has(enc, "utf8") || has(enc, "utf-8"); }
+static int units(const char *enc, const B *s) { return is_utf8(enc) ? utf8_len((const char *)s) : enc_len(s, enc_unit(enc)); }
 static void extent(int chars, float size, float *w, float *h) { OUT(w, chars * size); OUT(h, chars ? size : 0); }
 static Obj *text_item(K k, const char *fn) {
   Obj *o = key_or_err(k, fn);
@@ -32,9 +28,8 @@ static Obj *text_item(K k, const char *fn) {
   return o;
 }
 static int item_chars(Obj *o) { return units(kv_get(o->geo, "encoding")->d, (const B *)kv_get(o->geo, "text")->d); }
-#define FN (__func__ + 7)
-API(void, Compute_Text_Extent)(const char *seg, const char *s, float *w, float *h) { Obj *o = seg_or_err(seg, FN); if (o) extent(utf8_len(s), size_of(o, 0, NULL), w, h); }
-API(void, Compute_Text_Extent_With_Enc)(const char *seg, const char *enc, const B *s, float *w, float *h) { Obj *o = seg_or_err(seg, FN); if (o) extent(units(enc, s), size_of(o, 0, NULL), w, h); }
+API(void, Compute_Text_Extent)(const char *seg, const char *s, float *w, float *h) { Obj *o = PATH(seg); if (o) extent(utf8_len(s), size_of(o, 0, NULL), w, h); }
+API(void, Compute_Text_Extent_With_Enc)(const char *seg, const char *enc, const B *s, float *w, float *h) { Obj *o = PATH(seg); if (o) extent(units(enc, s), size_of(o, 0, NULL), w, h); }
 API(void, Compute_Text_Extent_By_Key)(K k, float *w, float *h) { Obj *o = text_item(k, FN); if (o) extent(item_chars(o), size_of(o, 0, NULL), w, h); }
 API(void, Compute_Text_Extent_By_Path)(int n, const K *k, const char *s, float *w, float *h) { extent(utf8_len(s), size_of(NULL, n, k), w, h); }
 API(void, Compute_Text_Extent_Enc_Path)(int n, const K *k, const char *enc, const B *s, float *w, float *h) { extent(units(enc, s), size_of(NULL, n, k), w, h); }
@@ -48,17 +43,16 @@ static void outline(int chars, float size, int *np, float *p, int *fl, int *f) {
     if (f) { f[5 * i] = 4; for (int j = 0; j < 4; j++) f[5 * i + 1 + j] = 4 * i + j; }
   }
 }
-API(void, Compute_Text_Outline_Size)(const char *seg, const char *s, int *np, int *fl) { Obj *o = seg_or_err(seg, FN); if (o) outline(utf8_len(s), size_of(o, 0, NULL), np, NULL, fl, NULL); }
-API(void, Compute_Text_Outline)(const char *seg, const char *s, int *np, float *p, int *fl, int *f) { Obj *o = seg_or_err(seg, FN); if (o) outline(utf8_len(s), size_of(o, 0, NULL), np, p, fl, f); }
-API(void, Compute_Text_Outline_Size_Wi)(const char *seg, const char *enc, const char *s, int *np, int *fl) { Obj *o = seg_or_err(seg, FN); if (o) outline(units(enc, (const B *)s), size_of(o, 0, NULL), np, NULL, fl, NULL); }
-API(void, Compute_Text_Outline_With_En)(const char *seg, const char *enc, const char *s, int *np, float *p, int *fl, int *f) { Obj *o = seg_or_err(seg, FN); if (o) outline(units(enc, (const B *)s), size_of(o, 0, NULL), np, p, fl, f); }
+API(void, Compute_Text_Outline_Size)(const char *seg, const char *s, int *np, int *fl) { Obj *o = PATH(seg); if (o) outline(utf8_len(s), size_of(o, 0, NULL), np, NULL, fl, NULL); }
+API(void, Compute_Text_Outline)(const char *seg, const char *s, int *np, float *p, int *fl, int *f) { Obj *o = PATH(seg); if (o) outline(utf8_len(s), size_of(o, 0, NULL), np, p, fl, f); }
+API(void, Compute_Text_Outline_Size_Wi)(const char *seg, const char *enc, const char *s, int *np, int *fl) { Obj *o = PATH(seg); if (o) outline(units(enc, (const B *)s), size_of(o, 0, NULL), np, NULL, fl, NULL); }
+API(void, Compute_Text_Outline_With_En)(const char *seg, const char *enc, const char *s, int *np, float *p, int *fl, int *f) { Obj *o = PATH(seg); if (o) outline(units(enc, (const B *)s), size_of(o, 0, NULL), np, p, fl, f); }
 API(void, Compute_Text_Outline_Size_By)(K k, int *np, int *fl) { Obj *o = text_item(k, FN); if (o) outline(item_chars(o), size_of(o, 0, NULL), np, NULL, fl, NULL); }
 API(void, Compute_Text_Outline_By_Key)(K k, int *np, float *p, int *fl, int *f) { Obj *o = text_item(k, FN); if (o) outline(item_chars(o), size_of(o, 0, NULL), np, p, fl, f); }
 API(void, Compute_Text_Outline_Size_Pa)(int n, const K *k, const char *s, int *np, int *fl) { outline(utf8_len(s), size_of(NULL, n, k), np, NULL, fl, NULL); }
 API(void, Compute_Text_Outline_By_Path)(int n, const K *k, const char *s, int *np, float *p, int *fl, int *f) { outline(utf8_len(s), size_of(NULL, n, k), np, p, fl, f); }
 
 /* 16-bit units from the named encoding (UTF-8 decoded, one unit a byte otherwise) and back */
-static int is_utf8(const char *enc) { return has(enc, "utf8") || has(enc, "utf-8"); }
 API(void, Compute_Text16_From_Text)(const char *enc, const char *s, int *n, uint16_t *out) {
   const B *b = (const B *)(s ? s : ""); int c = 0;
   while (*b) {
@@ -163,5 +157,5 @@ static void font_info(const char *font, const char *what, float size, char *out,
   else if (!strcasecmp(what, "character width") || !strcasecmp(what, "height")) { char v[64]; snprintf(v, sizeof v, "%g", size); sout(out, v); }
   else report(fn, 2, E_ARG, 2, "no font information '%s'", what);
 }
-API(void, Show_Font_Info)(const char *driver, const char *font, const char *what, char *out) { Obj *o = seg_or_err(driver, FN); if (o) font_info(font, what ? what : "", size_of(o, 0, NULL), out, FN); }
+API(void, Show_Font_Info)(const char *driver, const char *font, const char *what, char *out) { Obj *o = PATH(driver); if (o) font_info(font, what ? what : "", size_of(o, 0, NULL), out, FN); }
 API(void, Show_Font_Info_By_Path)(int n, const K *k, const char *font, const char *what, char *out) { font_info(font, what ? what : "", size_of(NULL, n, k), out, FN); }
