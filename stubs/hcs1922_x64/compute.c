@@ -361,36 +361,93 @@ API(K, Compute_Capping_Shell)(int nk, const K *keys, const float *pl) {
   return r;
 }
 
-/* which faces of a lie inside b: the middle of each face's first triangle, by ray crossings */
-static void faces_inside(Sh a, Sh b, B *in) {
-  int *ta, *fa, na = tris(a, &ta, &fa), *tb, nb = tris(b, &tb, NULL), last = -1;
-  for (int i = 0; i < na; i++) {
-    float c[3]; if (fa[i] == last) continue;
-    for (int x = 0; x < 3; x++) c[x] = (P(a, ta[3 * i])[x] + P(a, ta[3 * i + 1])[x] + P(a, ta[3 * i + 2])[x]) / 3;
-    in[last = fa[i]] = (B)inside(c, b, tb, nb);
-  }
-  xfree(ta); xfree(fa); xfree(tb);
+/* the kept parts of a Boolean: points copied, faces in face-list form; o is the shell that each
+   part's middle is tested against, want whether it must lie inside o, turn whether it is turned */
+typedef struct { Sh o; int *t, nt, want, turn, np, pc, fl, fc; float *p; int *f; } Parts;
+static void put(Parts *k, const float *v, int c, const float *mid) {
+  if (c < 3 || inside(mid, k->o, k->t, k->nt) != k->want) return;
+  if (k->np + c > k->pc) { float *q = xalloc((size_t)(k->pc = (k->np + c) * 2) * 12); if (k->np) memcpy(q, k->p, (size_t)k->np * 12); xfree(k->p); k->p = q; }
+  if (k->fl + c + 1 > k->fc) { int *q = xalloc((size_t)(k->fc = (k->fl + c + 1) * 2) * 4); if (k->fl) memcpy(q, k->f, (size_t)k->fl * 4); xfree(k->f); k->f = q; }
+  k->f[k->fl++] = c;
+  for (int j = 0; j < c; j++) { k->f[k->fl++] = k->np + j; memcpy(k->p + 3 * (k->np + j), v + 3 * (k->turn ? c - 1 - j : j), 12); }
+  k->np += c;
 }
-/* faces of s where in[face] is want, added to f with points offset by base, turned round if asked */
-static int take(Sh s, const B *in, int want, int base, int turn, int *f, int m) {
-  for (int i = 0, face = 0; i < s.fl; i += 1 + abs(s.f[i]), face++) {
-    int c = abs(s.f[i]); if (in[face] != want) continue;
-    f[m++] = s.f[i]; for (int j = 0; j < c; j++) f[m++] = base + s.f[i + 1 + (turn ? c - 1 - j : j)];
+/* a convex part cut by each plane (unit normal and distance) that crosses it, the parts put */
+static void part(Parts *k, const float *v, int c, const float *pl, int n) {
+  float fr[3 * c + 3], bk[3 * c + 3], mid[3] = { 0, 0, 0 }; int nf = 0, nb = 0, pos = 0, neg = 0;
+  for (int i = 0; n && i < c; i++) { double s = dot(pl, v + 3 * i) - pl[3]; pos |= s > 1e-5; neg |= s < -1e-5; }
+  if (n && (!pos || !neg)) { part(k, v, c, pl + 4, n - 1); return; }
+  if (!n) { for (int i = 0; i < 3 * c; i++) mid[i % 3] += v[i] / (float)c; put(k, v, c, mid); return; }
+  for (int i = 0; i < c; i++) {
+    const float *a = v + 3 * i, *b = v + 3 * ((i + 1) % c); double sa = dot(pl, a) - pl[3], sb = dot(pl, b) - pl[3];
+    if (sa >= -1e-5) memcpy(fr + 3 * nf++, a, 12);
+    if (sa <= 1e-5) memcpy(bk + 3 * nb++, a, 12);
+    if ((sa > 1e-5 && sb < -1e-5) || (sa < -1e-5 && sb > 1e-5)) {
+      for (int x = 0; x < 3; x++) fr[3 * nf + x] = bk[3 * nb + x] = (float)(a[x] + sa / (sa - sb) * (b[x] - a[x]));
+      nf++; nb++;
+    }
+  }
+  part(k, fr, nf, pl + 4, n - 1); part(k, bk, nb, pl + 4, n - 1);
+}
+/* the faces of a whose middles lie inside b (or outside it): a face that b's faces cross is split
+   into its triangles, each cut by the planes of the triangles of b that it meets; others stay whole */
+static void pieces(Sh a, Sh b, Parts *k) {
+  int *ta, *fa, na = tris(a, &ta, &fa), *tb, nb = tris(b, &tb, NULL), at = 0, face = 0; float *pl = xalloc((size_t)nb * 16 + 16), v[9]; Seg s;
+  k->o = b; k->t = tb; k->nt = nb;
+  for (int i = 0, e; i < na; i = e) {
+    int n = 0, whole = 1;
+    for (e = i; e < na && fa[e] == fa[i]; e++) {
+      const float *u[3] = { P(a, ta[3 * e]), P(a, ta[3 * e + 1]), P(a, ta[3 * e + 2]) };
+      for (int j = 0; j < nb && whole; j++) { const float *w[3] = { P(b, tb[3 * j]), P(b, tb[3 * j + 1]), P(b, tb[3 * j + 2]) }; whole = !tri_tri(u, w, &s); }
+    }
+    for (; face < fa[i]; face++) at += 1 + abs(a.f[at]);
+    for (int t = i; t < e; t++) {
+      const float *u[3] = { P(a, ta[3 * t]), P(a, ta[3 * t + 1]), P(a, ta[3 * t + 2]) };
+      for (int x = 0; x < 9; x++) v[x] = u[x / 3][x % 3];
+      if (whole) {
+        float w[3 * abs(a.f[at])]; for (int j = 0; j < abs(a.f[at]); j++) memcpy(w + 3 * j, P(a, a.f[at + 1 + j]), 12);
+        for (int x = 0; x < 3; x++) v[x] = (v[x] + v[x + 3] + v[x + 6]) / 3;
+        put(k, w, abs(a.f[at]), v); break;
+      }
+      for (int j = n = 0; j < nb; j++) {
+        const float *w[3] = { P(b, tb[3 * j]), P(b, tb[3 * j + 1]), P(b, tb[3 * j + 2]) }; float e1[3], e2[3], nm[3];
+        sub(w[1], w[0], e1); sub(w[2], w[0], e2); cross(e1, e2, nm);
+        if (tri_tri(u, w, &s) && unit(nm, pl + 4 * n)) { pl[4 * n + 3] = (float)dot(pl + 4 * n, w[0]); n++; }
+      }
+      part(k, v, 3, pl, n);
+    }
+  }
+  xfree(ta); xfree(fa); xfree(tb); xfree(pl);
+}
+/* where a point of the shell lies inside an edge of one of its faces, the edge goes through it */
+static double along(const float *q, const float *a, const float *b) { float ab[3], aq[3]; sub(b, a, ab); sub(q, a, aq); return dot(aq, ab) / dot(ab, ab); }
+static int mend(Sh s, int *f) {
+  int m = 0;
+  for (int i = 0; i < s.fl; i += 1 + abs(s.f[i])) {
+    int c = abs(s.f[i]), at = m++;
+    for (int j = 0; j < c; j++) {
+      const float *u = P(s, s.f[i + 1 + j]), *v = P(s, s.f[i + 1 + (j + 1) % c]); int from = m;
+      if (f) f[m] = s.f[i + 1 + j];
+      m++;
+      for (int w = 0; w < s.np; w++) {
+        double t = along(P(s, w), u, v); int x = m++;
+        if (t <= 1e-6 || t >= 1 - 1e-6 || seg_dist(P(s, w), u, v) > 1e-5) { m--; continue; }
+        for (; f && x > from + 1 && along(P(s, f[x - 1]), u, v) > t; x--) f[x] = f[x - 1];
+        if (f) f[x] = w;
+      }
+    }
+    if (f) f[at] = s.f[i] < 0 ? at + 1 - m : m - at - 1;
   }
   return m;
 }
 API(K, Compute_Boolean_Shell)(int np1, const float *p1, const float *n1, int fl1, const int *f1, int np2, const float *p2, const float *n2, int fl2, const int *f2, const char *opts) {
   Sh a = { np1, p1, fl1, f1 }, b = { np2, p2, fl2, f2 };
-  int op = opts && strstr(opts, "subtract") ? 's' : opts && strstr(opts, "intersect") ? 'i' : 'u', m;
-  B *ina = xalloc((size_t)fl1 + 1), *inb = xalloc((size_t)fl2 + 1); int *f = xalloc((size_t)(fl1 + fl2) * 4 + 4); float *p = xalloc((size_t)(np1 + np2) * 12 + 4);
-  faces_inside(a, b, ina); faces_inside(b, a, inb);
-  memcpy(p, p1, (size_t)np1 * 12); memcpy(p + 3 * np1, p2, (size_t)np2 * 12);
-  m = take(a, ina, op == 'i', 0, 0, f, 0);
-  m = take(b, inb, op != 'u', np1, op == 's', f, m);
-  Sh r = { np1 + np2, p, m, f }; int nnp, nfl, *nf = xalloc((size_t)m * 4 + 4); float *np_ = xalloc((size_t)(np1 + np2) * 12 + 4);
-  minimize(r, 0, &nnp, np_, &nfl, nf, NULL, NULL);
-  K key = CSharp_Insert_Shell(nnp, np_, nfl, nf);
-  xfree(ina); xfree(inb); xfree(f); xfree(p); xfree(nf); xfree(np_);
+  int op = opts && strstr(opts, "subtract") ? 's' : opts && strstr(opts, "intersect") ? 'i' : 'u';
+  Parts k = { .want = op == 'i' }; pieces(a, b, &k); k.want = op != 'u'; k.turn = op == 's'; pieces(b, a, &k);
+  Sh r = { k.np, k.p, k.fl, k.f }; int *f = xalloc((size_t)k.fl * 4 + 4); float *p = xalloc((size_t)k.np * 12 + 4);
+  minimize(r, 1e-5, &r.np, p, &r.fl, f, NULL, NULL); r.p = p; r.f = f;
+  int *g = xalloc((size_t)mend(r, NULL) * 4 + 4); K key = CSharp_Insert_Shell(r.np, p, mend(r, g), g);
+  xfree(k.p); xfree(k.f); xfree(f); xfree(p); xfree(g);
   return key;
 }
 /* "in" when every point of the first shell lies inside the second and no faces meet, "out"
