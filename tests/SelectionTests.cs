@@ -34,4 +34,19 @@ public class SelectionTests : Engine {
     HCSPINVOKE.Show_Selection_Keys_Count(out _);
     Assert.Single(Errors);
   }
+
+  [Fact]
+  public void PolylineSelectsWhatItCrossesBetweenItsPoints() {
+    HCSPINVOKE.Open_Segment("/sel");
+    long line = HCSPINVOKE.Insert_Polyline(2, Floats(2, 0, 0, 4, 0, 0));
+    long square = HCSPINVOKE.Insert_Shell(4, Floats(0, 0, 0, 1, 0, 0, 1, 1, 0, 0, 1, 0), 5, new[] { 4, 0, 1, 2, 3 });
+    long marker = HCSPINVOKE.Insert_Marker(10, 10, 0);
+    HCSPINVOKE.Close_Segment();
+    foreach (var (polyline, key) in new[] { (Floats(3, -1, 0, 3, 1, 0), line), (Floats(0.5f, -1, 0, 0.5f, 2, 0), square), (Floats(9, 10, 0, 11, 10, 0), marker) }) {
+      Assert.Equal(1, HCSPINVOKE.Compute_Selection_By_Polylin("", "/sel", "v", 2, polyline));
+      HCSPINVOKE.Show_Selection_Element(out long found, out _, out _, out _);
+      Assert.Equal(key, found);
+    }
+    Assert.Empty(Errors);
+  }
 }

@@ -35,11 +35,14 @@ static float proximity(const char *display) {
   Obj *d = display && display[0] ? seg_path(display, 0) : NULL; KV *e = d ? kv_get(d->at, "driver options") : NULL; char v[256];
   return e && opt_one(e->d, "selection proximity", v) ? (float)atof(v) : 0.05f;
 }
-/* distance in x and y from q to an item: zero inside one of its faces, else to its nearest edge or point */
-static void seg2(const float *q, const float *a, const float *b, Hit *h, int va, int vb) {
-  double dx = b[0] - a[0], dy = b[1] - a[1], l = dx * dx + dy * dy, t = l > 0 ? ((q[0] - a[0]) * dx + (q[1] - a[1]) * dy) / l : 0;
-  t = t < 0 ? 0 : t > 1 ? 1 : t;
-  double x = a[0] + t * dx, y = a[1] + t * dy, d = hypot(q[0] - x, q[1] - y);
+/* distance in x and y from q to an item: zero inside one of its faces, or where the segment from q
+   to q2 (when given) crosses one of its edges, else to its nearest edge or point */
+static void seg2(const float *q, const float *q2, const float *a, const float *b, Hit *h, int va, int vb) {
+  double dx = b[0] - a[0], dy = b[1] - a[1], l = dx * dx + dy * dy, wx = q[0] - a[0], wy = q[1] - a[1], t = l > 0 ? (wx * dx + wy * dy) / l : 0;
+  double ex = q2 ? q2[0] - q[0] : 0, ey = q2 ? q2[1] - q[1] : 0, den = dx * ey - dy * ex, u = den ? (wx * ey - wy * ex) / den : -1, s = den ? (dy * wx - dx * wy) / den : -1;
+  int met = u >= 0 && u <= 1 && s >= 0 && s <= 1;
+  t = met ? u : t < 0 ? 0 : t > 1 ? 1 : t;
+  double x = a[0] + t * dx, y = a[1] + t * dy, d = met ? 0 : hypot(q[0] - x, q[1] - y);
   if (d >= h->d) return;
   h->d = (float)d; h->at[0] = (float)x; h->at[1] = (float)y; h->at[2] = (float)(a[2] + t * (b[2] - a[2]));
   h->v = t <= 0.5 ? va : vb; h->v2 = t <= 0.5 ? vb : va;
@@ -52,18 +55,18 @@ static int in2(const float *q, const float *p, const int *idx, int n) {
   }
   return c;
 }
-static void measure(Obj *o, const float *q, Hit *h) {
+static void measure(Obj *o, const float *q, const float *q2, Hit *h) {
   const float *fp; float *p; int np, *f, m = geo_faces(o, &fp, &np, &f), n = points(o, &p);
   h->key = o->key; h->d = HUGE_VALF; h->v = h->v2 = h->f = -1;
   for (int i = 0, face = 0; i < m; i += 1 + abs(f[i]), face++) {
     int c = abs(f[i]); float nm[3]; const float *a = fp + 3 * f[i + 1];
-    for (int j = 0; j < c; j++) seg2(q, fp + 3 * f[i + 1 + j], fp + 3 * f[i + 1 + (j + 1) % c], h, f[i + 1 + j], f[i + 1 + (j + 1) % c]);
+    for (int j = 0; j < c; j++) seg2(q, q2, fp + 3 * f[i + 1 + j], fp + 3 * f[i + 1 + (j + 1) % c], h, f[i + 1 + j], f[i + 1 + (j + 1) % c]);
     if (h->d > 0 && c > 2 && in2(q, fp, f + i + 1, c)) {
       newell(fp, f + i + 1, c, nm);
       h->d = 0; h->f = face; h->at[0] = q[0]; h->at[1] = q[1]; h->at[2] = nm[2] ? a[2] - (nm[0] * (q[0] - a[0]) + nm[1] * (q[1] - a[1])) / nm[2] : a[2];
     }
   }
-  if (!m) for (int i = 0; i < n; i++) seg2(q, p + 3 * i, p + 3 * (i + 1 < n ? i + 1 : i), h, i, i + 1 < n ? i + 1 : i);
+  if (!m) for (int i = 0; i < n; i++) seg2(q, q2, p + 3 * i, p + 3 * (i + 1 < n ? i + 1 : i), h, i, i + 1 < n ? i + 1 : i);
   if (!m && n == 1) h->v2 = -1;
   xfree(f); xfree(p);
 }
@@ -88,7 +91,7 @@ static int pick(const char *display, const char *start, const char *action, floa
   return nhit;
 }
 typedef struct { float q[2], prox; const float *p; int n; double box[6]; } Ctx;
-static int near_point(Obj *o, Hit *h, const void *c) { const Ctx *x = c; measure(o, x->q, h); return h->d <= x->prox; }
+static int near_point(Obj *o, Hit *h, const void *c) { const Ctx *x = c; measure(o, x->q, NULL, h); return h->d <= x->prox; }
 API(int, Compute_Selection)(const char *display, const char *start, const char *action, double x, double y) {
   Ctx c = { { (float)x, (float)y }, proximity(display), NULL, 0, { 0 } };
   return pick(display, start, action, (float)x, (float)y, near_point, &c, __func__ + 7);
@@ -116,12 +119,13 @@ API(int, Compute_Selection_By_Polygon)(const char *display, const char *start, c
   Ctx c = { { 0, 0 }, 0, p, n, { 0 } };
   return pick(display, start, action, n ? p[0] : 0, n ? p[1] : 0, poly, &c, __func__ + 7);
 }
-/* near a polyline: within the proximity of one of its points, or one of the item's points near it */
+/* near a polyline: one of its segments crossing the item or within the proximity of it, or one of
+   the item's points near it */
 static int along(Obj *o, Hit *h, const void *cv) {
   const Ctx *c = cv; Hit best = *h; best.d = HUGE_VALF;
-  for (int i = 0; i < c->n; i++) { Hit t = *h; measure(o, c->p + 3 * i, &t); if (t.d < best.d) best = t; }
+  for (int i = 0; i < c->n; i++) { Hit t = *h; measure(o, c->p + 3 * i, i + 1 < c->n ? c->p + 3 * i + 3 : NULL, &t); if (t.d < best.d) best = t; }
   float *p; int n = points(o, &p);
-  for (int i = 0; i < n; i++) { Hit t = best; t.d = HUGE_VALF; for (int j = 0; j + 1 < c->n; j++) seg2(p + 3 * i, c->p + 3 * j, c->p + 3 * j + 3, &t, i, i); if (t.d < best.d) { best.d = t.d; best.v = i; memcpy(best.at, p + 3 * i, 12); } }
+  for (int i = 0; i < n; i++) { Hit t = best; t.d = HUGE_VALF; for (int j = 0; j + 1 < c->n; j++) seg2(p + 3 * i, NULL, c->p + 3 * j, c->p + 3 * j + 3, &t, i, i); if (t.d < best.d) { best.d = t.d; best.v = i; memcpy(best.at, p + 3 * i, 12); } }
   xfree(p); *h = best;
   return h->d <= c->prox;
 }
