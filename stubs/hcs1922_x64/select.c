@@ -7,7 +7,7 @@
  */
 #include "hcs.h"
 
-API(B, Compute_Point_Inside_Shell)(const float *q, int np, const float *p, int fl, const int *f);
+API(void, Compute_Points_Inside_Shell)(int n, const float *q, const float *qn, int np, const float *p, int fl, const int *f, const char *opts, int *out);
 API(int, Compute_Points_Distance_F_Sh)(int n, const float *q, double tol, int np, const float *p, int fl, const int *f, const char *opts, float *d);
 typedef struct { K key; float d, at[3]; int v, v2, f; float step; } Hit;
 static Hit hits[1024];
@@ -162,18 +162,19 @@ API(int, Compute_Selection_By_Key)(const char *action, const char *start, K k, c
 /* near a shell: an item point inside it or within the tolerance of its faces; d is the nearest */
 typedef struct { Ctx c; int np, fl; const int *f; const float *off; int steps; } ShCtx;
 static int shelled(Obj *o, Hit *h, const void *cv) {
-  const ShCtx *s = cv; float *p, d; int n = points(o, &p), hit = 0; h->d = HUGE_VALF;
-  float *q = xalloc((size_t)s->np * 12 + 4);
+  const ShCtx *s = cv; float *p; int n = points(o, &p), hit = 0; h->d = HUGE_VALF;
+  float *q = xalloc((size_t)s->np * 12 + 4), *d = xalloc((size_t)n * 4 + 4); int *in = xalloc((size_t)n * 4 + 4);
   for (int st = 0; st < s->steps; st++) {
     for (int i = 0; i < s->np; i++) for (int x = 0; x < 3; x++) q[3 * i + x] = s->c.p[3 * i + x] + (s->off ? s->off[3 * st + x] - s->off[x] : 0);
+    CSharp_Compute_Points_Distance_F_Sh(n, p, s->c.prox, s->np, q, s->fl, s->f, "", d);
+    CSharp_Compute_Points_Inside_Shell(n, p, NULL, s->np, q, s->fl, s->f, "", in);
     for (int i = 0; i < n; i++) {
-      CSharp_Compute_Points_Distance_F_Sh(1, p + 3 * i, s->c.prox, s->np, q, s->fl, s->f, "", &d);
-      if (CSharp_Compute_Point_Inside_Shell(p + 3 * i, s->np, q, s->fl, s->f)) d = 0;
-      if (d <= s->c.prox && d < h->d) { h->d = d; h->v = i; memcpy(h->at, p + 3 * i, 12); h->step = (float)st; hit = 1; }
+      if (in[i]) d[i] = 0;
+      if (d[i] <= s->c.prox && d[i] < h->d) { h->d = d[i]; h->v = i; memcpy(h->at, p + 3 * i, 12); h->step = (float)st; hit = 1; }
     }
     if (hit) break;
   }
-  xfree(p); xfree(q);
+  xfree(p); xfree(q); xfree(d); xfree(in);
   return hit;
 }
 static int by_shell(const char *action, const char *start, int np, const float *p, int fl, const int *f, const char *opts, const float *off, int steps, const char *fn) {
