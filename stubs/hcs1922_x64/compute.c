@@ -290,10 +290,12 @@ static int tri_tri(const float *const u[3], const float *const v[3], Seg *out) {
   for (int x = 0; x < 3; x++) { out->a[x] = (float)(a1[x] + (lo - ta) / (tb - ta) * (b1[x] - a1[x])); out->b[x] = (float)(a1[x] + (hi - ta) / (tb - ta) * (b1[x] - a1[x])); }
   return 1;
 }
-/* segments joined end to end into polylines: lens gets each one's point count */
+/* segments joined end to end into polylines: *pts gets their points and *lens each one's count,
+   both allocated here */
 static int near(const float *a, const float *b) { return fabsf(a[0] - b[0]) < 1e-5f && fabsf(a[1] - b[1]) < 1e-5f && fabsf(a[2] - b[2]) < 1e-5f; }
-static int chain(Seg *s, int n, float *pts, int *lens, int *total) {
+static int chain(Seg *s, int n, float **pts, int **lens, int *total) {
   B *used = xalloc((size_t)n + 1); float *q = xalloc((size_t)n * 24 + 24); int lines = 0, all = 0;
+  *pts = xalloc((size_t)n * 24 + 4); *lens = xalloc((size_t)n * 4 + 4);
   for (int i = 0; i < n; i++) {
     if (used[i]) continue;
     int c = 2, grew = 1; used[i] = 1; memcpy(q, s[i].a, 12); memcpy(q + 3, s[i].b, 12);
@@ -308,8 +310,7 @@ static int chain(Seg *s, int n, float *pts, int *lens, int *total) {
         used[j] = 1; c++; grew = 1;
       }
     }
-    if (pts) memcpy(pts + 3 * all, q, (size_t)c * 12);
-    if (lens) lens[lines] = c;
+    memcpy(*pts + 3 * all, q, (size_t)c * 12); (*lens)[lines] = c;
     lines++; all += c;
   }
   OUT(total, all); xfree(used); xfree(q);
@@ -326,8 +327,11 @@ static int meet(Sh a, Sh b, Seg **out) {
   return c;
 }
 static int intersect(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *lens, int *npts, float *pts) {
-  Sh a = { np1, p1, fl1, f1 }, b = { np2, p2, fl2, f2 }; Seg *s; int n = meet(a, b, &s), lines = chain(s, n, pts, lens, npts);
-  OUT(nl, lines); xfree(s);
+  Sh a = { np1, p1, fl1, f1 }, b = { np2, p2, fl2, f2 }; Seg *s; float *q; int *l, total, n = meet(a, b, &s), lines = chain(s, n, &q, &l, &total);
+  OUT(nl, lines); OUT(npts, total);
+  if (pts) memcpy(pts, q, (size_t)total * 12);
+  if (lens) memcpy(lens, l, (size_t)lines * 4);
+  xfree(s); xfree(q); xfree(l);
   return lines;
 }
 API(int, Show_Intersect_Polyline_Size)(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *npts) { return intersect(np1, p1, fl1, f1, np2, p2, fl2, f2, nl, NULL, npts, NULL); }
@@ -346,11 +350,10 @@ static int cut(Obj *o, const float *pl, Seg **s, int n, int *cap) {
   return n;
 }
 API(K, Compute_Capping_Shell)(int nk, const K *keys, const float *pl) {
-  Seg *s = NULL; int n = 0, cap = 0, total, lines;
+  Seg *s = NULL; float *p; int n = 0, cap = 0, total, lines, *lens;
   for (int i = 0; i < nk; i++) { Obj *o = KEY(keys[i]); if (o) n = cut(o, pl, &s, n, &cap); }
-  lines = chain(s, n, NULL, NULL, &total);
-  float *p = xalloc((size_t)total * 12 + 4); int *lens = xalloc((size_t)lines * 4 + 4), *f = xalloc((size_t)(total + lines) * 4 + 4), m = 0, at = 0; K r = 0;
-  chain(s, n, p, lens, NULL);
+  lines = chain(s, n, &p, &lens, &total);
+  int *f = xalloc((size_t)(total + lines) * 4 + 4), m = 0, at = 0; K r = 0;
   for (int i = 0; i < lines; at += lens[i++]) {
     int c = lens[i] - (lens[i] > 3 && near(p + 3 * at, p + 3 * (at + lens[i] - 1)));
     if (c < 3) continue;
