@@ -27,7 +27,7 @@ API(void, Write_Metafile)(const char *seg, const char *file, const char *opts) {
   if (!(f = fopen(file ? file : "", "w"))) { ERR(E_NAME, "metafile '%s' can't be written", file ? file : ""); return; }
   write_obj(f, s); fclose(f);
 }
-/* a hex word back into bytes, ended by a zero; returns the byte count */
+/* a hex word back into bytes, ended by a zero; returns the byte count (out may be w itself) */
 static int unhex(const char *w, char *out) {
   int n = 0; unsigned v;
   if (strcmp(w, "-")) for (; w[2 * n] && sscanf(w + 2 * n, "%2x", &v) == 1; n++) out[n] = (char)v;
@@ -48,10 +48,10 @@ static int read_obj(FILE *f, Obj *o, char *line, size_t cap) {
       if (!read_obj(f, k, line, cap)) return 0;
       continue;
     }
-    char *v = xalloc(cap), *sp = strchr(line + 2, ' ');
-    if (!strchr("agp", line[0]) || !sp) { xfree(v); return 0; }
-    *sp = 0; unhex(line + 2, a); n = unhex(sp + 1, v);
-    kv_put(line[0] == 'a' ? &o->at : line[0] == 'g' ? &o->geo : &o->per, a, v, n); xfree(v);
+    char *sp = strchr(line + 2, ' ');
+    if (!strchr("agp", line[0]) || !sp) return 0;
+    *sp = 0; unhex(line + 2, a); n = unhex(sp + 1, sp + 1);
+    kv_put(line[0] == 'a' ? &o->at : line[0] == 'g' ? &o->geo : &o->per, a, sp + 1, n);
   }
   return 0;
 }
