@@ -188,7 +188,10 @@ API(void, MShow_Net_Vertex_Normals)(K k, int off, int n, float *v) { net_normals
 static int region_of(Obj *o, int face) { char nm[256]; KV *e; pname(nm, "face region", face); return (e = kv_get(o->per, nm)) ? *(int *)e->d : 0; }
 static int region_faces(Obj *o, int r, int *out) { int c = 0, n = items(o, 'f'); for (int i = 0; i < n; i++) if (region_of(o, i) == r) { if (out) out[c] = i; c++; } return c; }
 API(void, MSet_Face_Regions)(K k, int off, int n, const int *r) { mset(k, "face region", 'f', off, n, NULL, r, 4, FN); }
-API(void, MSet_Region_Faces)(K k, int r, int first, int n) { for (int i = 0; i < n; i++) mset(k, "face region", 'f', first + i, 1, NULL, &r, 4, FN); }
+API(void, MSet_Region_Faces)(K k, int r, int first, int n) {
+  int *v = xalloc((size_t)(n > 0 ? n : 0) * 4 + 4); for (int i = 0; i < n; i++) v[i] = r;
+  mset(k, "face region", 'f', first, n, NULL, v, 4, FN); xfree(v);
+}
 API(void, MShow_Face_Regions_Count)(K k, int *n) { Obj *o = holder(k, FN); if (o) OUT(n, items(o, 'f')); }
 API(void, MShow_Partial_Face_Regions)(K k, int off, int n, int *r) { Obj *o = in_range(k, 'f', off, n, NULL, FN); for (int i = 0; o && i < n; i++) r[i] = region_of(o, off + i); }
 API(void, MShow_Face_Regions)(K k, int *n, int *r) { Obj *o = holder(k, FN); int c = o ? items(o, 'f') : 0; if (o) { OUT(n, c); CSharp_MShow_Partial_Face_Regions(k, 0, c, r); } }
