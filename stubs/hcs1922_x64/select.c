@@ -56,7 +56,7 @@ static int in2(const float *q, const float *p, const int *idx, int n) {
   return c;
 }
 static void measure(Obj *o, const float *q, const float *q2, Hit *h) {
-  const float *fp; float *p; int np, *f, m = geo_faces(o, &fp, &np, &f), n = points(o, &p);
+  const float *fp; float *p = NULL; int np, *f, m = geo_faces(o, &fp, &np, &f), n = m ? 0 : points(o, &p);
   h->key = o->key; h->d = HUGE_VALF; h->v = h->v2 = h->f = -1;
   for (int i = 0, face = 0; i < m; i += 1 + abs(f[i]), face++) {
     int c = abs(f[i]); float nm[3]; const float *a = fp + 3 * f[i + 1];
