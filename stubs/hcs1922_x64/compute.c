@@ -9,6 +9,8 @@ API(K, Insert_Shell)(int np, const float *p, int fl, const int *f);
 typedef struct { int np; const float *p; int fl; const int *f; } Sh;
 typedef struct { float a[3], b[3]; } Seg;
 #define P(s, i) ((s).p + 3 * (i))
+/* x: the corners of triangle i of the list t (three point indices each) over the shell s */
+#define TRI(x, s, t, i) const float *x[3] = { P(s, (t)[3 * (i)]), P(s, (t)[3 * (i) + 1]), P(s, (t)[3 * (i) + 2]) }
 static int faces_of(Sh s) { int n = 0; for (int i = 0; i < s.fl; i += 1 + abs(s.f[i])) n++; return n; }
 static Obj *shell_key(K k, Sh *s, const char *fn) {
   Obj *o = key_or_err(k, fn); KV *pe, *fe;
@@ -320,7 +322,7 @@ static int chain(Seg *s, int n, float **pts, int **lens, int *total) {
 static int meet(Sh a, Sh b, Seg **out) {
   int *ta, *tb, na = tris(a, &ta, NULL), nb = tris(b, &tb, NULL), c = 0; *out = xalloc((size_t)na * (size_t)nb * sizeof **out + sizeof **out);
   for (int i = 0; i < na; i++) for (int j = 0; j < nb; j++) {
-    const float *u[3] = { P(a, ta[3 * i]), P(a, ta[3 * i + 1]), P(a, ta[3 * i + 2]) }, *v[3] = { P(b, tb[3 * j]), P(b, tb[3 * j + 1]), P(b, tb[3 * j + 2]) };
+    TRI(u, a, ta, i); TRI(v, b, tb, j);
     c += tri_tri(u, v, *out + c);
   }
   xfree(ta); xfree(tb);
@@ -345,7 +347,7 @@ static int cut(Obj *o, const float *pl, Seg **s, int n, int *cap) {
   if (strcmp(o->type, "shell") || !shell_key(o->key, &sh, "Compute_Capping_Shell")) return n;
   nt = tris(sh, &t, NULL);
   if (n + nt > *cap) { Seg *m = xalloc(sizeof *m * (size_t)(*cap = (n + nt) * 2)); if (n) memcpy(m, *s, sizeof *m * (size_t)n); xfree(*s); *s = m; }
-  for (int i = 0; i < nt; i++) { const float *v[3] = { P(sh, t[3 * i]), P(sh, t[3 * i + 1]), P(sh, t[3 * i + 2]) }; n += plane_cut(v, pl, -pl[3], (*s)[n].a, (*s)[n].b); }
+  for (int i = 0; i < nt; i++) { TRI(v, sh, t, i); n += plane_cut(v, pl, -pl[3], (*s)[n].a, (*s)[n].b); }
   xfree(t);
   return n;
 }
@@ -378,9 +380,9 @@ static void put(Parts *k, const float *v, int c, const float *mid) {
 /* a convex part cut by each plane (unit normal and distance) that crosses it, the parts put */
 static void part(Parts *k, const float *v, int c, const float *pl, int n) {
   float fr[3 * c + 3], bk[3 * c + 3], mid[3] = { 0, 0, 0 }; int nf = 0, nb = 0, pos = 0, neg = 0;
-  for (int i = 0; n && i < c; i++) { double s = dot(pl, v + 3 * i) - pl[3]; pos |= s > 1e-5; neg |= s < -1e-5; }
-  if (n && (!pos || !neg)) { part(k, v, c, pl + 4, n - 1); return; }
   if (!n) { for (int i = 0; i < 3 * c; i++) mid[i % 3] += v[i] / (float)c; put(k, v, c, mid); return; }
+  for (int i = 0; i < c; i++) { double s = dot(pl, v + 3 * i) - pl[3]; pos |= s > 1e-5; neg |= s < -1e-5; }
+  if (!pos || !neg) { part(k, v, c, pl + 4, n - 1); return; }
   for (int i = 0; i < c; i++) {
     const float *a = v + 3 * i, *b = v + 3 * ((i + 1) % c); double sa = dot(pl, a) - pl[3], sb = dot(pl, b) - pl[3];
     if (sa >= -1e-5) memcpy(fr + 3 * nf++, a, 12);
@@ -395,32 +397,32 @@ static void part(Parts *k, const float *v, int c, const float *pl, int n) {
 /* the faces of a whose middles lie inside b (or outside it): a face that b's faces cross is split
    into its triangles, each cut by the planes of the triangles of b that it meets; others stay whole */
 static void pieces(Sh a, Sh b, Parts *k) {
-  int *ta, *fa, na = tris(a, &ta, &fa), *tb, nb = tris(b, &tb, NULL), at = 0, face = 0; float *pl = xalloc((size_t)nb * 16 + 16), v[9]; Seg s;
+  int *ta, *fa, na = tris(a, &ta, &fa), *tb, nb = tris(b, &tb, NULL), at = 0, face = 0; Seg s;
+  float *pb = xalloc((size_t)nb * 16 + 16), *pl = xalloc((size_t)nb * 16 + 16), v[9];
   k->o = b; k->t = tb; k->nt = nb;
+  /* each plane of b's triangles once; a flat triangle's is never used, as tri_tri meets none with it */
+  for (int j = 0; j < nb; j++) {
+    TRI(w, b, tb, j); float e1[3], e2[3], nm[3]; sub(w[1], w[0], e1); sub(w[2], w[0], e2); cross(e1, e2, nm);
+    unit(nm, pb + 4 * j); pb[4 * j + 3] = (float)dot(pb + 4 * j, w[0]);
+  }
   for (int i = 0, e; i < na; i = e) {
-    int n = 0, whole = 1;
-    for (e = i; e < na && fa[e] == fa[i]; e++) {
-      const float *u[3] = { P(a, ta[3 * e]), P(a, ta[3 * e + 1]), P(a, ta[3 * e + 2]) };
-      for (int j = 0; j < nb && whole; j++) { const float *w[3] = { P(b, tb[3 * j]), P(b, tb[3 * j + 1]), P(b, tb[3 * j + 2]) }; whole = !tri_tri(u, w, &s); }
-    }
+    int whole = 1;
+    for (e = i; e < na && fa[e] == fa[i]; e++) { TRI(u, a, ta, e); for (int j = 0; j < nb && whole; j++) { TRI(w, b, tb, j); whole = !tri_tri(u, w, &s); } }
     for (; face < fa[i]; face++) at += 1 + abs(a.f[at]);
+    if (whole) {
+      int c = abs(a.f[at]); float w[3 * c]; TRI(u, a, ta, i);
+      for (int j = 0; j < c; j++) memcpy(w + 3 * j, P(a, a.f[at + 1 + j]), 12);
+      for (int x = 0; x < 3; x++) v[x] = (u[0][x] + u[1][x] + u[2][x]) / 3;
+      put(k, w, c, v); continue;
+    }
     for (int t = i; t < e; t++) {
-      const float *u[3] = { P(a, ta[3 * t]), P(a, ta[3 * t + 1]), P(a, ta[3 * t + 2]) };
+      int n = 0; TRI(u, a, ta, t);
       for (int x = 0; x < 9; x++) v[x] = u[x / 3][x % 3];
-      if (whole) {
-        float w[3 * abs(a.f[at])]; for (int j = 0; j < abs(a.f[at]); j++) memcpy(w + 3 * j, P(a, a.f[at + 1 + j]), 12);
-        for (int x = 0; x < 3; x++) v[x] = (v[x] + v[x + 3] + v[x + 6]) / 3;
-        put(k, w, abs(a.f[at]), v); break;
-      }
-      for (int j = n = 0; j < nb; j++) {
-        const float *w[3] = { P(b, tb[3 * j]), P(b, tb[3 * j + 1]), P(b, tb[3 * j + 2]) }; float e1[3], e2[3], nm[3];
-        sub(w[1], w[0], e1); sub(w[2], w[0], e2); cross(e1, e2, nm);
-        if (tri_tri(u, w, &s) && unit(nm, pl + 4 * n)) { pl[4 * n + 3] = (float)dot(pl + 4 * n, w[0]); n++; }
-      }
+      for (int j = 0; j < nb; j++) { TRI(w, b, tb, j); if (tri_tri(u, w, &s)) memcpy(pl + 4 * n++, pb + 4 * j, 16); }
       part(k, v, 3, pl, n);
     }
   }
-  xfree(ta); xfree(fa); xfree(tb); xfree(pl);
+  xfree(ta); xfree(fa); xfree(tb); xfree(pb); xfree(pl);
 }
 /* where a point of the shell lies inside an edge of one of its faces, the edge goes through it */
 static double along(const float *q, const float *a, const float *b) { float ab[3], aq[3]; sub(b, a, ab); sub(q, a, aq); return dot(aq, ab) / dot(ab, ab); }
