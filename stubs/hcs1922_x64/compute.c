@@ -339,6 +339,13 @@ static int intersect(int np1, const float *p1, int fl1, const int *f1, int np2, 
 API(int, Show_Intersect_Polyline_Size)(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *npts) { return intersect(np1, p1, fl1, f1, np2, p2, fl2, f2, nl, NULL, npts, NULL); }
 API(int, Compute_Intersect_Polyline)(int np1, const float *p1, int fl1, const int *f1, int np2, const float *p2, int fl2, const int *f2, int *nl, int *lens, int *npts, float *pts) { return intersect(np1, p1, fl1, f1, np2, p2, fl2, f2, nl, lens, npts, pts); }
 
+/* room in p, which holds used items of w bytes, for need of them: doubled and copied when short */
+static void *grow(void *p, int used, int need, int *cap, size_t w) {
+  if (need <= *cap) return p;
+  void *q = xalloc((size_t)(*cap = need * 2) * w);
+  if (used) memcpy(q, p, (size_t)used * w);
+  xfree(p); return q;
+}
 /* the cap where a plane (a, b, c, d: ax + by + cz + d = 0) cuts the shells keyed, or those under
    the segments keyed: each closed loop of the cut is one face */
 static int cut(Obj *o, const float *pl, Seg **s, int n, int *cap) {
@@ -346,7 +353,7 @@ static int cut(Obj *o, const float *pl, Seg **s, int n, int *cap) {
   for (Obj *k = o->kids; k; k = k->next) n = cut(k, pl, s, n, cap);
   if (strcmp(o->type, "shell") || !shell_key(o->key, &sh, "Compute_Capping_Shell")) return n;
   nt = tris(sh, &t, NULL);
-  if (n + nt > *cap) { Seg *m = xalloc(sizeof *m * (size_t)(*cap = (n + nt) * 2)); if (n) memcpy(m, *s, sizeof *m * (size_t)n); xfree(*s); *s = m; }
+  *s = grow(*s, n, n + nt, cap, sizeof **s);
   for (int i = 0; i < nt; i++) { TRI(v, sh, t, i); n += plane_cut(v, pl, -pl[3], (*s)[n].a, (*s)[n].b); }
   xfree(t);
   return n;
@@ -371,8 +378,7 @@ API(K, Compute_Capping_Shell)(int nk, const K *keys, const float *pl) {
 typedef struct { Sh o; int *t, nt, want, turn, np, pc, fl, fc; float *p; int *f; } Parts;
 static void put(Parts *k, const float *v, int c, const float *mid) {
   if (c < 3 || inside(mid, k->o, k->t, k->nt) != k->want) return;
-  if (k->np + c > k->pc) { float *q = xalloc((size_t)(k->pc = (k->np + c) * 2) * 12); if (k->np) memcpy(q, k->p, (size_t)k->np * 12); xfree(k->p); k->p = q; }
-  if (k->fl + c + 1 > k->fc) { int *q = xalloc((size_t)(k->fc = (k->fl + c + 1) * 2) * 4); if (k->fl) memcpy(q, k->f, (size_t)k->fl * 4); xfree(k->f); k->f = q; }
+  k->p = grow(k->p, k->np, k->np + c, &k->pc, 12); k->f = grow(k->f, k->fl, k->fl + c + 1, &k->fc, 4);
   k->f[k->fl++] = c;
   for (int j = 0; j < c; j++) { k->f[k->fl++] = k->np + j; memcpy(k->p + 3 * (k->np + j), v + 3 * (k->turn ? c - 1 - j : j), 12); }
   k->np += c;
@@ -426,22 +432,23 @@ static void pieces(Sh a, Sh b, Parts *k) {
 }
 /* where a point of the shell lies inside an edge of one of its faces, the edge goes through it */
 static double along(const float *q, const float *a, const float *b) { float ab[3], aq[3]; sub(b, a, ab); sub(q, a, aq); return dot(aq, ab) / dot(ab, ab); }
-static int mend(Sh s, int *f) {
-  int m = 0;
+static int mend(Sh s, int **f) {
+  int m = 0, cap = 0; *f = NULL;
   for (int i = 0; i < s.fl; i += 1 + abs(s.f[i])) {
     int c = abs(s.f[i]), at = m++;
+    *f = grow(*f, at, m + c, &cap, 4);
     for (int j = 0; j < c; j++) {
       const float *u = P(s, s.f[i + 1 + j]), *v = P(s, s.f[i + 1 + (j + 1) % c]); int from = m;
-      if (f) f[m] = s.f[i + 1 + j];
-      m++;
+      (*f)[m++] = s.f[i + 1 + j];
       for (int w = 0; w < s.np; w++) {
-        double t = along(P(s, w), u, v); int x = m++;
-        if (t <= 1e-6 || t >= 1 - 1e-6 || seg_dist(P(s, w), u, v) > 1e-5) { m--; continue; }
-        for (; f && x > from + 1 && along(P(s, f[x - 1]), u, v) > t; x--) f[x] = f[x - 1];
-        if (f) f[x] = w;
+        double t = along(P(s, w), u, v); int x = m;
+        if (t <= 1e-6 || t >= 1 - 1e-6 || seg_dist(P(s, w), u, v) > 1e-5) continue;
+        *f = grow(*f, m, m + c - j, &cap, 4); m++;
+        for (; x > from + 1 && along(P(s, (*f)[x - 1]), u, v) > t; x--) (*f)[x] = (*f)[x - 1];
+        (*f)[x] = w;
       }
     }
-    if (f) f[at] = s.f[i] < 0 ? at + 1 - m : m - at - 1;
+    (*f)[at] = s.f[i] < 0 ? at + 1 - m : m - at - 1;
   }
   return m;
 }
@@ -451,7 +458,7 @@ API(K, Compute_Boolean_Shell)(int np1, const float *p1, const float *n1, int fl1
   Parts k = { .want = op == 'i' }; pieces(a, b, &k); k.want = op != 'u'; k.turn = op == 's'; pieces(b, a, &k);
   Sh r = { k.np, k.p, k.fl, k.f }; int *f = xalloc((size_t)k.fl * 4 + 4); float *p = xalloc((size_t)k.np * 12 + 4);
   minimize(r, 1e-5, &r.np, p, &r.fl, f, NULL, NULL); r.p = p; r.f = f;
-  int *g = xalloc((size_t)mend(r, NULL) * 4 + 4); K key = CSharp_Insert_Shell(r.np, p, mend(r, g), g);
+  int *g, m = mend(r, &g); K key = CSharp_Insert_Shell(r.np, p, m, g);
   xfree(k.p); xfree(k.f); xfree(f); xfree(p); xfree(g);
   return key;
 }
