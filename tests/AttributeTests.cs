@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public class AttributeTests : Engine {
@@ -38,6 +39,13 @@ public class AttributeTests : Engine {
     HCSPINVOKE.UnSet_One_Heuristic("backplane cull");
     HCSPINVOKE.Show_One_Heuristic("backplane cull", text);
     Assert.Equal(2, Errors.Count);
+
+    string Notes(int from, int n) => string.Join(",", Enumerable.Range(from, n).Select(i => $"note{i}=" + new string('x', 200)));
+    HCSPINVOKE.Set_User_Options(Notes(0, 40));
+    HCSPINVOKE.Set_User_Options(Notes(40, 20));
+    var all = new System.Text.StringBuilder(16384);
+    HCSPINVOKE.Show_User_Options(all);
+    Assert.Equal(Notes(0, 60), all.ToString());
   }
 
   [Fact]
@@ -51,6 +59,11 @@ public class AttributeTests : Engine {
     Assert.Equal(("faces,edges", "rgb", 1f, 0.5f, 0f), (types.ToString(), space.ToString(), a, b, c));
     HCSPINVOKE.Show_One_Color_By_Index("lines", out int index);
     Assert.Equal(3, index);
+    var ramp = new float[768];
+    for (int i = 0; i < ramp.Length; i++) ramp[i] = i / 3 / 255f;
+    HCSPINVOKE.Set_Color_Map_By_Value("rgb", 256, ramp);
+    HCSPINVOKE.Show_Color_Map_Count(out int colours);
+    Assert.Equal(256, colours);
     HCSPINVOKE.Show_One_Color_By_Index("faces", out _);
     Assert.Single(Errors);
   }

@@ -43,6 +43,16 @@ public class SegmentTests : Engine {
     Assert.Equal(new[] { "Close_Segment", "no segment is open" }, Errors[1].Lines);
     Assert.True(HCSPINVOKE.Show_Error(Buffer(), out int category, out int specific));
     Assert.Equal((Errors[1].Category, Errors[1].Specific), (category, specific));
+
+    long a = HCSPINVOKE.Create_Segment("/a");
+    long b = HCSPINVOKE.Create_Segment("/a/b");
+    HCSPINVOKE.Move_By_Key(a, "/a/b");
+    HCSPINVOKE.Move_Key_By_Key(a, b);
+    HCSPINVOKE.Show_Owner("/", Buffer());
+    Assert.Equal(new[] { "Move_By_Key", "a segment can't move into itself" }, Errors[2].Lines);
+    Assert.Equal(new[] { "Move_Key_By_Key", "a segment can't move into itself" }, Errors[3].Lines);
+    Assert.Equal(new[] { "Show_Owner", "the root has no owner" }, Errors[4].Lines);
+    Assert.Equal(a, HCSPINVOKE.Show_Owner_By_Key(b, Buffer()));
   }
 
   [Fact]
@@ -69,6 +79,8 @@ public class SegmentTests : Engine {
     Assert.Equal(77, HCSPINVOKE.Renumber_Key(copy, 77, "local"));
     Assert.Equal(copy, HCSPINVOKE.Show_Renumbered_Key(77, buf));
     Assert.Equal("local", buf.ToString());
+    HCSPINVOKE.Copy_Segment("/scene", "/scene/backup");
+    Assert.Equal(2, HCSPINVOKE.QShow_Existence("/scene/backup", "subsegments"));
     Assert.Empty(Errors);
   }
 }

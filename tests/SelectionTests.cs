@@ -20,6 +20,14 @@ public class SelectionTests : Engine {
     HCSPINVOKE.Show_Selection_Element(out long key, out int vertex, out _, out _);
     Assert.Equal((line, 0), (key, vertex));
     Assert.False(HCSPINVOKE.Find_Related_Selection());
+
+    HCSPINVOKE.Open_Segment("/moved");
+    HCSPINVOKE.Translate_Object(10, 0, 0);
+    long moved = HCSPINVOKE.Insert_Marker(0, 0, 0);
+    HCSPINVOKE.Close_Segment();
+    Assert.Equal(1, HCSPINVOKE.Compute_Selection("", "/moved", "v", 10, 0));
+    HCSPINVOKE.Show_Selection_Element(out key, out _, out _, out _);
+    Assert.Equal(moved, key);
     Assert.Empty(Errors);
   }
 

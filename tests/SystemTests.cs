@@ -31,9 +31,14 @@ public class SystemTests : Engine {
 
   [Fact]
   public void ExitClearsTheDatabaseAndSystemCallsAnswer() {
+    HCSPINVOKE.Insert_Ink(0, 0, 0);
     HCSPINVOKE.Create_Segment("/kept");
     HCSPINVOKE.Exit_Program();
     Assert.Equal(1, HCSPINVOKE.QShow_Existence("/", "self,segments"));
+    long line = HCSPINVOKE.Insert_Polyline(2, Floats(0, 0, 0, 1, 1, 1));
+    Assert.NotEqual(line, HCSPINVOKE.Insert_Ink(5, 5, 5));
+    HCSPINVOKE.Show_Polyline_Count(line, out int points);
+    Assert.Equal(2, points);
     var buf = new System.Text.StringBuilder(65536);
     Assert.True(HCSPINVOKE.Show_Environment("PATH", buf));
     Assert.Equal(System.Environment.GetEnvironmentVariable("PATH"), buf.ToString());

@@ -101,10 +101,10 @@ API(void, PShow_One_Net_Color_By_Index)(int n, const K *k, const char *t, int *i
 API(void, Set_Color_Map)(const char *s) { kv_puts(&cur()->at, "color map", s ? s : ""); }
 static char *map_list(const char *space, int n, const float *v, char *s) {
   s[0] = 0;
-  for (int i = 0; i < n; i++) { size_t l = strlen(s); snprintf(s + l, 8192 - l, "%s%s (%g,%g,%g)", i ? "," : "", space, v[3 * i], v[3 * i + 1], v[3 * i + 2]); }
+  for (int i = 0; i < n; i++) { size_t l = strlen(s); snprintf(s + l, 16384 - l, "%s%s (%g,%g,%g)", i ? "," : "", space, v[3 * i], v[3 * i + 1], v[3 * i + 2]); }
   return s;
 }
-API(void, Set_Color_Map_By_Value)(const char *space, int n, const float *v) { char s[8192]; CSharp_Set_Color_Map(map_list(space, n, v, s)); }
+API(void, Set_Color_Map_By_Value)(const char *space, int n, const float *v) { char s[16384]; CSharp_Set_Color_Map(map_list(space, n, v, s)); }
 /* the map's entries, split once per call into one shared table */
 static char map_names[256][64], map_vals[256][256];
 static int map_split(KV *e) { return e ? splitopts(e->d, map_names, map_vals, 256) : 0; }
@@ -120,7 +120,7 @@ API(void, Modify_Color_Map)(int off, const char *s) {
   for (int i = 0; i < (off + m > n ? off + m : n); i++) { size_t l = strlen(out); snprintf(out + l, sizeof out - l, "%s%s", i ? "," : "", i >= off && i < off + m ? add[i - off] : map_names[i]); }
   CSharp_Set_Color_Map(out);
 }
-API(void, Modify_Color_Map_By_Value)(int off, const char *space, int n, const float *v) { char s[8192]; CSharp_Modify_Color_Map(off, map_list(space, n, v, s)); }
+API(void, Modify_Color_Map_By_Value)(int off, const char *space, int n, const float *v) { char s[16384]; CSharp_Modify_Color_Map(off, map_list(space, n, v, s)); }
 static void map_values(KV *e, char *space, int *n, float *v, const char *fn) {
   int c = map_split(e);
   for (int i = 0; i < c; i++)

@@ -129,7 +129,7 @@ int is_geom(Obj *o) {
 static K mapfrom[4096], mapto[4096];
 static int nmap;
 Obj *copy_obj(Obj *o, Obj *owner) {
-  Obj *c = new_obj(owner, o->type);
+  Obj *c = new_obj(NULL, o->type);
   if (nmap < 4096) { mapfrom[nmap] = o->key; mapto[nmap++] = c->key; }
   c->name = o->name ? xstrdup(o->name) : NULL; c->cond = o->cond ? xstrdup(o->cond) : NULL;
   c->target = o->target; c->prio = o->prio;
@@ -137,6 +137,7 @@ Obj *copy_obj(Obj *o, Obj *owner) {
   for (KV *e = o->geo; e; e = e->next) kv_put(&c->geo, e->n, e->d, e->len);
   for (KV *e = o->per; e; e = e->next) kv_put(&c->per, e->n, e->d, e->len);
   for (Obj *k = o->kids; k; k = k->next) copy_obj(k, c);
+  link_in(c, owner);   /* last, so that a copy into the segment's own tree copies what was there */
   return c;
 }
 
@@ -210,9 +211,10 @@ static Obj *parent_of(const char *path, char *name) {
   return seg_path(buf, 1);
 }
 
+API(void, Restart_Ink)(void);
 void reset_all(void) {
   if (root) del_obj(root);
-  kv_free(&defs); search_reset(); select_reset();
+  kv_free(&defs); search_reset(); select_reset(); CSharp_Restart_Ink();
   nopen = 0; nall = 0; nextkey = -1; haserr = 0; nhandlers = 0; nmap = 0;
   if (all) { xfree(all); all = NULL; capall = 0; }
   root = new_obj(NULL, "segment"); root->name = xstrdup("");
@@ -258,23 +260,28 @@ static void move_to(Obj *o, Obj *owner, const char *name) {
   unlink_obj(o); link_in(o, owner);
   if (name) { xfree(o->name); o->name = xstrdup(name); }
 }
-static void move_seg(Obj *s, const char *newpath) {
+static void move_seg(Obj *s, const char *newpath, const char *fn) {
   char name[4096]; Obj *p = parent_of(newpath, name);
-  if (!p) { ERR(E_PATH, "segment '%s' does not exist", newpath); return; }
-  for (Obj *q = p; q; q = q->owner) if (q == s) { ERR(E_PATH, "a segment can't move into itself"); return; }
+  if (!p) { report(fn, 2, E_PATH, 2, "segment '%s' does not exist", newpath); return; }
+  for (Obj *q = p; q; q = q->owner) if (q == s) { report(fn, 2, E_PATH, 2, "a segment can't move into itself"); return; }
   move_to(s, p, name);
 }
 API(void, Rename_Segment)(const char *old, const char *nw) {
   Obj *s = PATH(old);
   if (s && !strchr(nw, '/')) move_to(s, s->owner, nw);
-  else if (s) move_seg(s, nw);
+  else if (s) move_seg(s, nw, FN);
 }
-API(void, Move_Segment)(const char *old, const char *nw) { Obj *s = PATH(old); if (s) move_seg(s, nw); }
+API(void, Move_Segment)(const char *old, const char *nw) { Obj *s = PATH(old); if (s) move_seg(s, nw, FN); }
 API(void, Move_By_Key)(K k, const char *nw) {
   Obj *o = KEY(k), *s = o ? PATH(nw) : NULL;
+  for (Obj *q = s; q; q = q->owner) if (q == o) { ERR(E_PATH, "a segment can't move into itself"); return; }
   if (s) move_to(o, s, NULL);
 }
-API(void, Move_Key_By_Key)(K k, K to) { Obj *o = KEY(k), *s = o ? KEY(to) : NULL; if (s) move_to(o, s, NULL); }
+API(void, Move_Key_By_Key)(K k, K to) {
+  Obj *o = KEY(k), *s = o ? KEY(to) : NULL;
+  for (Obj *q = s; q; q = q->owner) if (q == o) { ERR(E_PATH, "a segment can't move into itself"); return; }
+  if (s) move_to(o, s, NULL);
+}
 API(K, Copy_Segment)(const char *old, const char *nw) {
   Obj *s = PATH(old); char name[4096]; if (!s) return 0;
   Obj *p = parent_of(nw, name);
@@ -291,14 +298,14 @@ API(K, Copy_Segment_With_Mapping)(const char *old, const char *nw, int n, const 
   return r;
 }
 API(void, Show_Segment)(K k, char *buf) { Obj *o = KEY(k); char p[4096]; if (o) { seg_name(o->owner && is_geom(o) ? o->owner : o, p); sout(buf, p); } }
-static K owner_of(Obj *o, char *buf) {
+static K owner_of(Obj *o, char *buf, const char *fn) {
   if (!o) return 0;
-  if (!o->owner) { ERR(E_PATH, "the root has no owner"); return 0; }
+  if (!o->owner) { report(fn, 2, E_PATH, 2, "the root has no owner"); return 0; }
   char p[4096]; seg_name(o->owner, p); sout(buf, p);
   return o->owner->key;
 }
-API(K, Show_Owner)(const char *p, char *buf) { return owner_of(PATH(p), buf); }
-API(K, Show_Owner_By_Key)(K k, char *buf) { return owner_of(KEY(k), buf); }
+API(K, Show_Owner)(const char *p, char *buf) { return owner_of(PATH(p), buf, FN); }
+API(K, Show_Owner_By_Key)(K k, char *buf) { return owner_of(KEY(k), buf, FN); }
 
 /* Show_Existence: the sum, over the filter's names, of what the object holds of each */
 static int is_attr_name(Obj *o, const char *n) {
@@ -387,15 +394,15 @@ API(void, Show_Reference_Geometry_Filt)(K k, char *c) { show_target(k, "referenc
 API(void, Show_Conditional_Include)(K k, char *p, char *c) { show_target(k, "include", p, c, "Show_Conditional_Include"); }
 API(void, Show_Conditional_Style)(K k, char *p, char *c) { show_target(k, "style", p, c, "Show_Conditional_Style"); }
 API(K, Show_Conditional_Reference)(K k, char *c) { return show_target(k, "reference", NULL, c, "Show_Conditional_Reference"); }
-static int ref_keys(K k, K *out) {
-  Obj *o = KEY(k); int n = 0;
+static int ref_keys(K k, K *out, const char *fn) {
+  Obj *o = key_or_err(k, fn); int n = 0;
   if (!o) return 0;
   if (!strcmp(o->type, "reference")) { if (out) out[0] = o->target; return 1; }
   for (Obj *c = o->kids; c; c = c->next) if (!strcmp(c->type, "reference")) { if (out) out[n] = c->target; n++; }
   return n;
 }
-API(void, Show_Reference_Keys_Count)(K k, int *n) { OUT(n, ref_keys(k, NULL)); }
-API(void, Show_Reference_Keys)(K k, int *n, K *keys) { OUT(n, ref_keys(k, keys)); }
+API(void, Show_Reference_Keys_Count)(K k, int *n) { OUT(n, ref_keys(k, NULL, FN)); }
+API(void, Show_Reference_Keys)(K k, int *n, K *keys) { OUT(n, ref_keys(k, keys, FN)); }
 API(K, Named_Style_Segment)(const char *name) { Obj *o = new_item("style"); o->name = xstrdup(name); return o->key; }
 API(K, Named_Style_Segment_By_Key)(K k, const char *name) {
   Obj *s = KEY(k); if (!s) return 0;
@@ -498,7 +505,7 @@ int splitopts(const char *s, char names[][64], char vals[][256], int max) {
   return n;
 }
 static void opt_store(KV **l, const char *attr, char names[][64], char vals[][256], int n) {
-  char out[8192] = "";
+  char out[64 * 320] = "";   /* 64 entries of a name, '=', a value and ',' */
   for (int i = 0; i < n; i++) {
     if (!names[i][0]) continue;
     if (out[0]) strcat(out, ",");
@@ -508,9 +515,9 @@ static void opt_store(KV **l, const char *attr, char names[][64], char vals[][25
   if (out[0]) kv_puts(l, attr, out); else kv_del(l, attr);
 }
 void opt_merge(KV **l, const char *attr, const char *s) {
-  static char names[64][64], vals[64][256], nn[32][64], nv[32][256];
+  static char names[64][64], vals[64][256], nn[64][64], nv[64][256];
   KV *e = kv_get(*l, attr);
-  int n = e ? splitopts(e->d, names, vals, 64) : 0, m = splitopts(s, nn, nv, 32);
+  int n = e ? splitopts(e->d, names, vals, 64) : 0, m = splitopts(s, nn, nv, 64);
   for (int j = 0; j < m; j++) {
     int i = 0;
     while (i < n && strcasecmp(names[i], nn[j])) i++;

@@ -123,4 +123,6 @@ double ray_tri(const float *o, const float *d, const float *a, const float *b, c
 int geo_faces(Obj *o, const float **p, int *np, int **f);
 int curve_points(Obj *o, float **out);
 void newell(const float *p, const int *idx, int n, float *out);
+/* the matrix from o's own coordinates to the world's: its modelling matrix and its owners' */
+void to_world(Obj *o, float *m);
 #endif

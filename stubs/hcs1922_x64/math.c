@@ -212,7 +212,7 @@ API(void, Roll_Camera)(double theta) {
 API(void, Zoom_Camera)(double f) { Cam c = cam_get(); if (f <= 0) { ERR(E_ARG, "zoom %g is not positive", f); return; } c.w /= (float)f; c.h /= (float)f; cam_put(c); }
 
 /* object -> world: the modelling matrices of a segment and its owners, nearest first */
-static void to_world(Obj *o, float *m) {
+void to_world(Obj *o, float *m) {
   float t[16]; ident(m);
   for (; o; o = o->owner) if (mat_get(o, "modelling matrix", t)) mul(m, t, m);
 }

@@ -15,12 +15,21 @@ static int nhit, at_hit, shell_sel;
 static char src[3][256];
 static float where[2];
 
-/* an item's points, its curve sampled or its own */
+API(void, Compute_Transformed_Points)(int n, const float *in, const float *m, float *out);
+static void world(Obj *o, float *p, int n) { float m[16]; to_world(o, m); CSharp_Compute_Transformed_Points(n, p, m, p); }
+/* an item's points in world coordinates, its curve sampled or its own */
 static int points(Obj *o, float **p) {
   KV *e = kv_get(o->geo, "points"); int n = curve_points(o, p);
-  if (n || !e) return n;
-  *p = xalloc((size_t)e->len + 4); memcpy(*p, e->d, (size_t)e->len);
-  return e->len / 12;
+  if (!n && e) { *p = xalloc((size_t)e->len + 4); memcpy(*p, e->d, (size_t)e->len); n = e->len / 12; }
+  world(o, *p, n);
+  return n;
+}
+/* an item's faces over a copy of its points in world coordinates */
+static int faces(Obj *o, float **p, int *np, int **f) {
+  const float *q; int m = geo_faces(o, &q, np, f);
+  *p = xalloc((size_t)*np * 12 + 4); if (*np) memcpy(*p, q, (size_t)*np * 12);
+  world(o, *p, *np);
+  return m;
 }
 static int selectable(Obj *o) {
   char v[256], n[64]; const char *face = strcmp(o->type, "shell") && strcmp(o->type, "mesh") && strcmp(o->type, "polygon") ? o->type : "faces";
@@ -56,7 +65,7 @@ static int in2(const float *q, const float *p, const int *idx, int n) {
   return c;
 }
 static void measure(Obj *o, const float *q, const float *q2, Hit *h) {
-  const float *fp; float *p = NULL; int np, *f, m = geo_faces(o, &fp, &np, &f), n = m ? 0 : points(o, &p);
+  float *fp, *p = NULL; int np, *f, m = faces(o, &fp, &np, &f), n = m ? 0 : points(o, &p);
   h->key = o->key; h->d = HUGE_VALF; h->v = h->v2 = h->f = -1;
   for (int i = 0, face = 0; i < m; i += 1 + abs(f[i]), face++) {
     int c = abs(f[i]); float nm[3]; const float *a = fp + 3 * f[i + 1];
@@ -68,7 +77,7 @@ static void measure(Obj *o, const float *q, const float *q2, Hit *h) {
   }
   if (!m) for (int i = 0; i < n; i++) seg2(q, q2, p + 3 * i, p + 3 * (i + 1 < n ? i + 1 : i), h, i, i + 1 < n ? i + 1 : i);
   if (!m && n == 1) h->v2 = -1;
-  xfree(f); xfree(p);
+  xfree(f); xfree(p); xfree(fp);
 }
 
 /* every selectable item with points under s, handed to a test that fills its hit or says no */
@@ -135,7 +144,7 @@ API(int, Compute_Selection_By_Polylin)(const char *display, const char *start, c
 }
 /* along a ray: faces it passes through (fan triangles), and points within the proximity of it */
 static int ray(Obj *o, Hit *h, const void *cv) {
-  const Ctx *c = cv; const float *org = c->p, *dir = c->p + 3, *fp; float *p; int np, *f, m = geo_faces(o, &fp, &np, &f), n = points(o, &p);
+  const Ctx *c = cv; const float *org = c->p, *dir = c->p + 3; float *fp, *p; int np, *f, m = faces(o, &fp, &np, &f), n = points(o, &p);
   double best = HUGE_VAL, dd = dot(dir, dir);
   for (int i = 0, face = 0; i < m; i += 1 + abs(f[i]), face++)
     for (int j = 2; j < abs(f[i]); j++) { double t = ray_tri(org, dir, fp + 3 * f[i + 1], fp + 3 * f[i + j], fp + 3 * f[i + j + 1]); if (t >= 0 && t < best) { best = t; h->f = face; } }
@@ -145,7 +154,7 @@ static int ray(Obj *o, Hit *h, const void *cv) {
     if (t >= 0 && sqrt(e) <= c->prox && t < best) { best = t; h->v = i; }
   }
   for (int x = 0; x < 3; x++) h->at[x] = (float)(org[x] + best * dir[x]);
-  h->d = (float)best; xfree(f); xfree(p);
+  h->d = (float)best; xfree(f); xfree(p); xfree(fp);
   return best < HUGE_VAL;
 }
 API(int, Compute_Selection_By_Ray)(const char *action, const char *start, const float *org, const float *dir) {
