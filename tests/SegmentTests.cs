@@ -7,6 +7,7 @@ public class SegmentTests : Engine {
     long b = HCSPINVOKE.Create_Segment("b");
     long lib = HCSPINVOKE.Create_Segment("/lib/part");
     long inc = HCSPINVOKE.Include_Segment("/lib/part");
+    HCSPINVOKE.Set_Color("faces=red");
     HCSPINVOKE.Close_Segment();
     var buf = Buffer();
 
@@ -19,6 +20,7 @@ public class SegmentTests : Engine {
     Assert.Equal(lib, HCSPINVOKE.Show_Include_Segment(inc, buf));
     Assert.Equal("/lib/part", buf.ToString());
     Assert.Equal(2, HCSPINVOKE.QShow_Existence("/a", "segments,includes"));
+    Assert.Equal(1, HCSPINVOKE.QShow_Existence("/a", "attributes"));
 
     HCSPINVOKE.Rename_Segment("/a/b", "c");
     HCSPINVOKE.Show_Segment(b, buf);

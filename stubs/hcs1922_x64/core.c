@@ -320,7 +320,7 @@ static int exist(Obj *o, const char *filter) {
     char *f = names[i]; size_t l = strlen(f);
     if (l > 1 && f[l - 1] == 's' && strcasecmp(f, "geometries") && strcasecmp(f, "attributes")) f[--l] = 0;
     if (!strcasecmp(f, "self") || !strcasecmp(f, "first match")) { c++; continue; }
-    if (!strcasecmp(f, "attribute")) { for (KV *e = o->at; e; e = e->next) c++; continue; }
+    if (!strncasecmp(f, "attribute", 9)) { for (KV *e = o->at; e; e = e->next) c++; continue; }
     int any = !strcasecmp(f, "everything") || !strcasecmp(f, "content");
     for (Obj *k = o->kids; k; k = k->next)
       if (any || !strcasecmp(k->type, f) || (!strcasecmp(f, "subsegment") && !strcmp(k->type, "segment")) ||
