@@ -33,6 +33,13 @@ public class SearchTests : Engine {
     Assert.Equal(("segment", bx), (type.ToString(), key));
     Assert.False(HCSPINVOKE.Find_Contents(type, out key));
     HCSPINVOKE.End_Contents_Search();
+    HCSPINVOKE.Open_Segment("/b");
+    long marker = HCSPINVOKE.Insert_Marker(0, 0, 0);
+    HCSPINVOKE.Close_Segment();
+    HCSPINVOKE.Begin_Contents_Search("/b", "geometries");
+    Assert.True(HCSPINVOKE.Find_Contents(type, out key));
+    Assert.Equal(("marker", marker), (type.ToString(), key));
+    HCSPINVOKE.End_Contents_Search();
 
     HCSPINVOKE.Begin_Alias_Search();
     Assert.Equal(new[] { "?one", "?two" }, Walk(HCSPINVOKE.Find_Alias));

@@ -146,7 +146,7 @@ API(B, Find_Segment)(char *out) { int i = s_next(SEG, __func__ + 7); if (i < 0) 
 static int wanted(Obj *k, char names[][64], int n) {
   for (int i = 0; i < n; i++) {
     const char *f = names[i];
-    if (!strcasecmp(f, "everything") || !strcasecmp(f, k->type) || (!strcasecmp(f, "geometry") && is_geom(k)) ||
+    if (!strcasecmp(f, "everything") || !strcasecmp(f, k->type) || (!strncasecmp(f, "geometr", 7) && is_geom(k)) ||
         (!strcasecmp(f, "subsegment") && !strcmp(k->type, "segment")))
       return 1;
   }
