@@ -35,10 +35,13 @@ public class SearchTests : Engine {
     HCSPINVOKE.End_Contents_Search();
     HCSPINVOKE.Open_Segment("/b");
     long marker = HCSPINVOKE.Insert_Marker(0, 0, 0);
+    HCSPINVOKE.Set_Heuristics("backplane cull");
     HCSPINVOKE.Close_Segment();
-    HCSPINVOKE.Begin_Contents_Search("/b", "geometries");
+    HCSPINVOKE.Begin_Contents_Search("/b", "geometries,heuristics");
     Assert.True(HCSPINVOKE.Find_Contents(type, out key));
     Assert.Equal(("marker", marker), (type.ToString(), key));
+    Assert.True(HCSPINVOKE.Find_Contents(type, out key));
+    Assert.Equal("heuristics", type.ToString());
     HCSPINVOKE.End_Contents_Search();
 
     HCSPINVOKE.Begin_Alias_Search();

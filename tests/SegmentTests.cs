@@ -7,7 +7,7 @@ public class SegmentTests : Engine {
     long b = HCSPINVOKE.Create_Segment("b");
     long lib = HCSPINVOKE.Create_Segment("/lib/part");
     long inc = HCSPINVOKE.Include_Segment("/lib/part");
-    HCSPINVOKE.Set_Color("faces=red");
+    HCSPINVOKE.Set_Heuristics("backplane cull");
     HCSPINVOKE.Close_Segment();
     var buf = Buffer();
 
@@ -20,7 +20,7 @@ public class SegmentTests : Engine {
     Assert.Equal(lib, HCSPINVOKE.Show_Include_Segment(inc, buf));
     Assert.Equal("/lib/part", buf.ToString());
     Assert.Equal(2, HCSPINVOKE.QShow_Existence("/a", "segments,includes"));
-    Assert.Equal(1, HCSPINVOKE.QShow_Existence("/a", "attributes"));
+    Assert.Equal(2, HCSPINVOKE.QShow_Existence("/a", "attributes,heuristics"));
 
     HCSPINVOKE.Rename_Segment("/a/b", "c");
     HCSPINVOKE.Show_Segment(b, buf);

@@ -317,7 +317,7 @@ static int exist(Obj *o, const char *filter) {
   char names[32][64], vals[32][256]; int c = 0;
   int n = splitopts(filter && *filter ? filter : "self", names, vals, 32);
   for (int i = 0; i < n; i++) {
-    char *f = names[i]; size_t l = strlen(f);
+    char *f = names[i]; size_t l = strlen(f); int given = is_attr_name(o, f);   /* "heuristics" as given */
     if (l > 1 && f[l - 1] == 's' && strcasecmp(f, "geometries") && strcasecmp(f, "attributes")) f[--l] = 0;
     if (!strcasecmp(f, "self") || !strcasecmp(f, "first match")) { c++; continue; }
     if (!strncasecmp(f, "attribute", 9)) { for (KV *e = o->at; e; e = e->next) c++; continue; }
@@ -326,7 +326,7 @@ static int exist(Obj *o, const char *filter) {
       if (any || !strcasecmp(k->type, f) || (!strcasecmp(f, "subsegment") && !strcmp(k->type, "segment")) ||
           ((!strcasecmp(f, "geometry") || !strcasecmp(f, "geometries")) && is_geom(k)))
         c++;
-    c += is_attr_name(o, f);
+    c += given || is_attr_name(o, f);
   }
   return c;
 }

@@ -154,8 +154,9 @@ static int wanted(Obj *k, char names[][64], int n) {
 }
 API(void, Begin_Contents_Search)(const char *seg, const char *filter) {
   Search segs = { 0 }, *s = s_begin(CONTENTS);
-  char names[32][64], vals[32][256];
+  char names[32][64], vals[32][256], given[32][64];
   int n = splitopts(filter && *filter ? filter : "everything", names, vals, 32);
+  memcpy(given, names, sizeof given);   /* attributes such as "heuristics" go by the name as given */
   for (int i = 0; i < n; i++) {
     size_t l = strlen(names[i]);
     if (l > 1 && names[i][l - 1] == 's' && strcasecmp(names[i], "attributes")) names[i][l - 1] = 0;
@@ -166,7 +167,7 @@ API(void, Begin_Contents_Search)(const char *seg, const char *filter) {
     for (Obj *k = o->kids; k; k = k->next) if (wanted(k, names, n)) s_add(s, k->type, k->key, NULL, 0, 0);
     for (KV *e = o->at; e; e = e->next)
       for (int i = 0; i < n; i++)
-        if (!strcasecmp(names[i], "attributes") || !strcasecmp(names[i], e->n)) { s_add(s, e->n, o->key, NULL, 0, 0); break; }
+        if (!strcasecmp(names[i], "attributes") || !strcasecmp(names[i], e->n) || !strcasecmp(given[i], e->n)) { s_add(s, e->n, o->key, NULL, 0, 0); break; }
   }
   s_end(&segs);
 }
