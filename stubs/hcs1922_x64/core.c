@@ -260,10 +260,12 @@ static void move_to(Obj *o, Obj *owner, const char *name) {
   unlink_obj(o); link_in(o, owner);
   if (name) { xfree(o->name); o->name = xstrdup(name); }
 }
+/* whether p is s or lies below it */
+static int within(Obj *p, Obj *s) { for (; p; p = p->owner) if (p == s) return 1; return 0; }
 static void move_seg(Obj *s, const char *newpath, const char *fn) {
   char name[4096]; Obj *p = parent_of(newpath, name);
   if (!p) { report(fn, 2, E_PATH, 2, "segment '%s' does not exist", newpath); return; }
-  for (Obj *q = p; q; q = q->owner) if (q == s) { report(fn, 2, E_PATH, 2, "a segment can't move into itself"); return; }
+  if (within(p, s)) { report(fn, 2, E_PATH, 2, "a segment can't move into itself"); return; }
   move_to(s, p, name);
 }
 API(void, Rename_Segment)(const char *old, const char *nw) {
@@ -274,12 +276,12 @@ API(void, Rename_Segment)(const char *old, const char *nw) {
 API(void, Move_Segment)(const char *old, const char *nw) { Obj *s = PATH(old); if (s) move_seg(s, nw, FN); }
 API(void, Move_By_Key)(K k, const char *nw) {
   Obj *o = KEY(k), *s = o ? PATH(nw) : NULL;
-  for (Obj *q = s; q; q = q->owner) if (q == o) { ERR(E_PATH, "a segment can't move into itself"); return; }
+  if (within(s, o)) { ERR(E_PATH, "a segment can't move into itself"); return; }
   if (s) move_to(o, s, NULL);
 }
 API(void, Move_Key_By_Key)(K k, K to) {
   Obj *o = KEY(k), *s = o ? KEY(to) : NULL;
-  for (Obj *q = s; q; q = q->owner) if (q == o) { ERR(E_PATH, "a segment can't move into itself"); return; }
+  if (within(s, o)) { ERR(E_PATH, "a segment can't move into itself"); return; }
   if (s) move_to(o, s, NULL);
 }
 API(K, Copy_Segment)(const char *old, const char *nw) {
