@@ -24,11 +24,11 @@ static int points(Obj *o, float **p) {
   world(o, *p, n);
   return n;
 }
-/* an item's faces over a copy of its points in world coordinates */
+/* an item's faces over a copy of its points in world coordinates (no points copied without faces) */
 static int faces(Obj *o, float **p, int *np, int **f) {
-  const float *q; int m = geo_faces(o, &q, np, f);
-  *p = xalloc((size_t)*np * 12 + 4); if (*np) memcpy(*p, q, (size_t)*np * 12);
-  world(o, *p, *np);
+  const float *q; int m = geo_faces(o, &q, np, f), k = m ? *np : 0;
+  *p = xalloc((size_t)k * 12 + 4); if (k) memcpy(*p, q, (size_t)k * 12);
+  world(o, *p, k);
   return m;
 }
 static int selectable(Obj *o) {
