@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Attributes (job 6): kept by name on the open segment or geometry; the net forms take the
+ * Attributes: kept by name on the open segment or geometry; the net forms take the
  * first segment of the key path, or an owner of it, that has the attribute.
  */
 #include "hcs.h"

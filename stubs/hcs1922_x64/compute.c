@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Shell and curve computations (job 9), plain and exact: faces are split into triangles by
+ * Shell and curve computations, plain and exact: faces are split into triangles by
  * ear clipping, insides are found by counting ray crossings, and no geometric kernel is used.
  */
 #include "hcs.h"

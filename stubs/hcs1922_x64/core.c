@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * The core: memory, named blobs, the segment tree and its keys, paths, error reports (job 1).
+ * The core: memory, named blobs, the segment tree and its keys, paths, error reports.
  */
 #include "hcs.h"
 
@@ -221,7 +221,7 @@ void reset_all(void) {
 }
 __attribute__((constructor)) static void init(void) { reset_all(); }
 
-/* job 1: segments */
+/* segments */
 static void push(Obj *o, const char *kind, int a, int b) {
   if (nopen < 64) { opens[nopen].o = o; snprintf(opens[nopen].kind, 16, "%s", kind); opens[nopen].a = a; opens[nopen++].b = b; }
 }

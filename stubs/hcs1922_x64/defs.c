@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Definitions (job 3): named things kept under "kind:name" in one list.
+ * Definitions: named things kept under "kind:name" in one list.
  */
 #include "hcs.h"
 

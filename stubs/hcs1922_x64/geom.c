@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Geometry (job 5): each item keeps what it was given as named fields; "points" holds its
+ * Geometry: each item keeps what it was given as named fields; "points" holds its
  * points, three floats each, for the calls that compute over geometry.
  */
 #include "hcs.h"

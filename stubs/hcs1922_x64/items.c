@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Per-item attributes of shells and meshes (job 7): each value is kept as "<what>:<index>" in
+ * Per-item attributes of shells and meshes: each value is kept as "<what>:<index>" in
  * the item's per list; Open_Face, _Vertex, _Edge, _Region and _LOD make one part current.
  */
 #include "hcs.h"

@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Job 8: matrices (16 floats, row vectors, p' = p x M, translation in 12..14), vectors,
+ * Matrices (16 floats, row vectors, p' = p x M, translation in 12..14), vectors,
  * the modelling and texture matrices, the camera and its motion, and the transforms between
  * object, world and viewpoint (the camera's frame) over the geometry's "points".
  */

@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Metafiles (job 12) in the stand-in's own text form: one line per object ("o" type, name,
+ * Metafiles in the stand-in's own text form: one line per object ("o" type, name,
  * priority, condition, the path of a target segment), one per attribute ("a"), geometry field
  * ("g") and per-item value ("p"), each name and value in hex, and "e" where an object ends.
  */

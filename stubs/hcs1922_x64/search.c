@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Searches (job 2): Begin takes a list of what is there, Find gives it one by one, End drops it.
+ * Searches: Begin takes a list of what is there, Find gives it one by one, End drops it.
  */
 #define _GNU_SOURCE   /* FNM_CASEFOLD */
 #include "hcs.h"

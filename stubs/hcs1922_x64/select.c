@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Selection and input (job 11): picks go over the geometry under the start segment in world x
+ * Selection and input: picks go over the geometry under the start segment in world x
  * and y, nearest first, within the "selection proximity" of the display's driver options (0.05
  * when none is set) and where the net selectability does not turn the item off. There is no
  * device, so the input calls report that no event is there.

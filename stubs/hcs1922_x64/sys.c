@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Errors and system calls (job 4). There is no device: updates and device queries answer from
+ * Errors and system calls. There is no device: updates and device queries answer from
  * what the caller told the stand-in.
  */
 #include "hcs.h"

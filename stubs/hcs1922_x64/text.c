@@ -1,6 +1,6 @@
 /*
  * STAND-IN for the native graphics engine hcs1922_x64, which is not part of this project.
- * Text (job 10) by the stand-in's own metrics: every character is a box as wide and as high as
+ * Text by the stand-in's own metrics: every character is a box as wide and as high as
  * the text size set (the "size" of the net text font, 1 when none is set). Encodings are
  * converted for real; colours are found by name and converted between rgb, hls and hsv.
  */
