@@ -174,8 +174,8 @@ static int neighbours(K k, int face, int *out, const char *fn) {
   }
   return c;
 }
-API(void, Compute_Face_Neighborhood_Si)(K k, int face, int *n) { int c = neighbours(k, face, NULL, __func__ + 7); if (c >= 0) OUT(n, c); }
-API(void, Compute_Face_Neighborhood)(K k, int face, int *n, int *out) { int c = neighbours(k, face, out, __func__ + 7); if (c >= 0) OUT(n, c); }
+API(void, Compute_Face_Neighborhood_Si)(K k, int face, int *n) { int c = neighbours(k, face, NULL, FN); if (c >= 0) OUT(n, c); }
+API(void, Compute_Face_Neighborhood)(K k, int face, int *n, int *out) { int c = neighbours(k, face, out, FN); if (c >= 0) OUT(n, c); }
 
 /* curves sampled into a polyline */
 static int sampled(K k, float **q, const char *fn) {
@@ -183,8 +183,8 @@ static int sampled(K k, float **q, const char *fn) {
   if (o && !n) report(fn, 2, E_KEY, 2, "a %s is not a curve", o->type);
   return n;
 }
-API(void, Compute_Pline_From_Crv_Size)(K k, const char *opts, int *n) { float *q; int c = sampled(k, &q, __func__ + 7); if (c) { OUT(n, c); xfree(q); } }
-API(void, Compute_Polyline_From_Curve)(K k, const char *opts, int *n, float *out) { float *q; int c = sampled(k, &q, __func__ + 7); if (c) { OUT(n, c); if (out) memcpy(out, q, (size_t)c * 12); xfree(q); } }
+API(void, Compute_Pline_From_Crv_Size)(K k, const char *opts, int *n) { float *q; int c = sampled(k, &q, FN); if (c) { OUT(n, c); xfree(q); } }
+API(void, Compute_Polyline_From_Curve)(K k, const char *opts, int *n, float *out) { float *q; int c = sampled(k, &q, FN); if (c) { OUT(n, c); if (out) memcpy(out, q, (size_t)c * 12); xfree(q); } }
 
 /* points within the tolerance merged, points no face uses dropped, faces of fewer than three
    distinct points dropped; vmap gives each old point's new index, fmap each old face's (or -1) */
@@ -218,13 +218,13 @@ API(void, Compute_Optimized_Shell)(int np, const float *p, const float *n, int f
 /* a new shell in the open segment from the faces given (and the points given), with the maps:
    each new point's old index, each new face's old index, and each old point's new one or -1 */
 API(K, Compute_Subshell)(K k, int nf, const int *faces, int np, const int *pts, int *new_old, int *face_old, int *old_new) {
-  Sh s; if (!shell_key(k, &s, __func__ + 7)) return 0;
+  Sh s; if (!shell_key(k, &s, FN)) return 0;
   int *map = xalloc((size_t)s.np * 4 + 4), *f = xalloc((size_t)s.fl * 4 + 4), m = 0, kept = 0; float *p = xalloc((size_t)s.np * 12 + 4);
   for (int i = 0; i < s.np; i++) map[i] = -1;
 #define KEEP(v) do { if (map[v] < 0) { map[v] = kept; memcpy(p + 3 * kept, P(s, v), 12); if (new_old) new_old[kept] = v; kept++; } } while (0)
   for (int i = 0; i < nf; i++) {
     int at = 0, face = faces[i];
-    if (face < 0 || face >= faces_of(s)) { report(__func__ + 7, 2, E_ARG, 2, "there is no face %d", face); continue; }
+    if (face < 0 || face >= faces_of(s)) { report(FN, 2, E_ARG, 2, "there is no face %d", face); continue; }
     for (int j = 0; j < face; j++) at += 1 + abs(s.f[at]);
     f[m] = s.f[at]; for (int j = 1; j <= abs(s.f[at]); j++) { KEEP(s.f[at + j]); f[m + j] = map[s.f[at + j]]; }
     m += 1 + abs(s.f[at]); if (face_old) face_old[i] = face;
@@ -260,12 +260,12 @@ static K sweep(Sh s, int n, const float *off, K *front, K *back, K *side) {
 }
 API(K, Compute_Swept_Shell)(K k, const float *d, K *front, K *back, K *side, const char *opts) {
   Sh s; float off[6] = { 0, 0, 0, d[0], d[1], d[2] };
-  return shell_key(k, &s, __func__ + 7) ? sweep(s, 2, off, front, back, side) : 0;
+  return shell_key(k, &s, FN) ? sweep(s, 2, off, front, back, side) : 0;
 }
 API(void, Compute_Swept_Shell_Along_P)(K k, int n, const float *path, const char *opts) {
   Sh s;
   if (n < 2) { ERR(E_ARG, "a path needs two points, not %d", n); return; }
-  if (shell_key(k, &s, __func__ + 7)) sweep(s, n, path, NULL, NULL, NULL);
+  if (shell_key(k, &s, FN)) sweep(s, n, path, NULL, NULL, NULL);
 }
 
 /* where a triangle crosses the plane n.x = d: the segment between the two edges that cross it */

@@ -20,12 +20,12 @@ static void undefine(const char *kind, const char *name, const char *fn) {
 }
 #define DEF_STR(Name, kind) \
   API(void, Define_##Name)(const char *n, const char *v) { define(kind, n, v, (int)strlen(v ? v : "") + 1); } \
-  API(void, UnDefine_##Name)(const char *n) { undefine(kind, n, __func__ + 7); } \
-  API(void, Show_##Name)(const char *n, char *out) { KV *e = defined(kind, n, __func__ + 7); if (e) sout(out, e->d); }
+  API(void, UnDefine_##Name)(const char *n) { undefine(kind, n, FN); } \
+  API(void, Show_##Name)(const char *n, char *out) { KV *e = defined(kind, n, FN); if (e) sout(out, e->d); }
 DEF_STR(Alias, "alias")
 DEF_STR(Line_Style, "line_style")
 DEF_STR(Texture, "texture")
-API(void, Show_Line_Style_Size)(const char *n, int *size) { KV *e = defined("line_style", n, __func__ + 7); if (e) OUT(size, (int)strlen(e->d)); }
+API(void, Show_Line_Style_Size)(const char *n, int *size) { KV *e = defined("line_style", n, FN); if (e) OUT(size, (int)strlen(e->d)); }
 
 /* blobs of several strings, each ended by its zero */
 static int pack(char *out, int cap, int n, const char **s) {
@@ -37,13 +37,13 @@ const char *unpack(const char *d, int i) { while (i--) d += strlen(d) + 1; retur
 API(void, Define_Color_Name)(const char *n, const char *er, const char *ish, const char *def) {
   char b[4096]; const char *s[3] = { er, ish, def }; define("color", n, b, pack(b, sizeof b, 3, s));
 }
-API(void, UnDefine_Color_Name)(const char *n) { undefine("color", n, __func__ + 7); }
-API(void, Show_Color_Name)(const char *n, char *def) { KV *e = defined("color", n, __func__ + 7); if (e) sout(def, unpack(e->d, 2)); }
+API(void, UnDefine_Color_Name)(const char *n) { undefine("color", n, FN); }
+API(void, Show_Color_Name)(const char *n, char *def) { KV *e = defined("color", n, FN); if (e) sout(def, unpack(e->d, 2)); }
 API(void, Define_Shader)(const char *n, const char *opts, const char *src) {
   char b[65536]; const char *s[2] = { opts, src }; define("shader", n, b, pack(b, sizeof b, 2, s));
 }
-API(void, UnDefine_Shader)(const char *n) { undefine("shader", n, __func__ + 7); }
-API(void, Show_Shader)(const char *n, char *opts, char *src) { KV *e = defined("shader", n, __func__ + 7); if (e) { sout(opts, e->d); sout(src, unpack(e->d, 1)); } }
+API(void, UnDefine_Shader)(const char *n) { undefine("shader", n, FN); }
+API(void, Show_Shader)(const char *n, char *opts, char *src) { KV *e = defined("shader", n, FN); if (e) { sout(opts, e->d); sout(src, unpack(e->d, 1)); } }
 API(void, Define_Driver_Config)(const char *drv, const char *id, const char *ver, const char *cfg) {
   char b[4096]; const char *s[3] = { id, ver, cfg }; define("driver_config", drv, b, pack(b, sizeof b, 3, s));
 }
@@ -56,26 +56,26 @@ static void def_font(const char *n, const char *opts, int len, const unsigned ch
 }
 API(void, Define_Font)(const char *n, const char *opts, int len, const unsigned char *data) { def_font(n, opts, len, data); }
 API(void, Define_Font_By_Reference)(const char *n, const char *opts, int len, const unsigned char *data) { def_font(n, opts, len, data); }
-API(void, UnDefine_Font)(const char *n) { undefine("font", n, __func__ + 7); }
+API(void, UnDefine_Font)(const char *n) { undefine("font", n, FN); }
 API(void, Show_Font_Size)(const char *n, char *opts, int *len) {
-  KV *e = defined("font", n, __func__ + 7);
+  KV *e = defined("font", n, FN);
   if (e) { sout(opts, e->d); OUT(len, e->len - (int)strlen(e->d) - 1); }
 }
 /* the data comes back as text, ended by a zero */
 API(void, Show_Font)(const char *n, char *opts, int *len, char *data) {
-  KV *e = defined("font", n, __func__ + 7); if (!e) return;
+  KV *e = defined("font", n, FN); if (!e) return;
   int ol = (int)strlen(e->d) + 1;
   sout(opts, e->d); OUT(len, e->len - ol);
   if (data) { memcpy(data, e->d + ol, (size_t)(e->len - ol)); data[e->len - ol] = 0; }
 }
 API(void, Define_Glyph)(const char *n, int len, const signed char *data) { define("glyph", n, data, len); }
-API(void, UnDefine_Glyph)(const char *n) { undefine("glyph", n, __func__ + 7); }
-API(void, Show_Glyph_Size)(const char *n, int *len) { KV *e = defined("glyph", n, __func__ + 7); if (e) OUT(len, e->len); }
-API(void, Show_Glyph)(const char *n, signed char *data) { KV *e = defined("glyph", n, __func__ + 7); if (e && data) memcpy(data, e->d, (size_t)e->len); }
+API(void, UnDefine_Glyph)(const char *n) { undefine("glyph", n, FN); }
+API(void, Show_Glyph_Size)(const char *n, int *len) { KV *e = defined("glyph", n, FN); if (e) OUT(len, e->len); }
+API(void, Show_Glyph)(const char *n, signed char *data) { KV *e = defined("glyph", n, FN); if (e && data) memcpy(data, e->d, (size_t)e->len); }
 API(void, Define_Named_Style)(const char *n, const char *path) { define("named_style", n, path, (int)strlen(path ? path : "") + 1); }
-API(void, UnDefine_Named_Style)(const char *n) { undefine("named_style", n, __func__ + 7); }
+API(void, UnDefine_Named_Style)(const char *n) { undefine("named_style", n, FN); }
 API(K, Show_Named_Style)(const char *n, char *path) {
-  KV *e = defined("named_style", n, __func__ + 7); if (!e) return 0;
+  KV *e = defined("named_style", n, FN); if (!e) return 0;
   sout(path, e->d); Obj *s = seg_path(e->d, 0);
   return s ? s->key : 0;
 }

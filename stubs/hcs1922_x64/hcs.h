@@ -48,7 +48,9 @@ void *xalloc(size_t n);
 void xfree(void *p);
 char *xstrdup(const char *s);
 void report(const char *fn, int cat, int spec, int sev, const char *fmt, ...);
-#define ERR(spec, ...) report(__func__ + 7, 2, spec, 2, __VA_ARGS__)
+/* an API function's own name, without "CSharp_" */
+#define FN (__func__ + 7)
+#define ERR(spec, ...) report(FN, 2, spec, 2, __VA_ARGS__)
 enum { E_KEY = 1, E_OPEN, E_UNSET, E_NAME, E_SEARCH, E_PATH, E_ARG };
 
 KV *kv_get(KV *l, const char *n);
@@ -59,12 +61,10 @@ void kv_free(KV **l);
 
 Obj *obj_by_key(K k);
 Obj *key_or_err(K k, const char *fn);
-#define KEY(k) key_or_err(k, __func__ + 7)
-/* an API function's own name, without "CSharp_" */
-#define FN (__func__ + 7)
+#define KEY(k) key_or_err(k, FN)
 Obj *seg_path(const char *path, int create);
 Obj *path_or_err(const char *path, const char *fn);
-#define PATH(p) path_or_err(p, __func__ + 7)
+#define PATH(p) path_or_err(p, FN)
 Obj *cur_seg(void);
 Obj *cur(void);
 Obj *new_obj(Obj *owner, const char *type);

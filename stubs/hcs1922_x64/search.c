@@ -49,10 +49,10 @@ static void of_kind(Search *s, const char *kind) {
 }
 #define SEARCH(Name, kind) \
   API(void, End_##Name##_Search)(void) { s_end(&S[kind]); } \
-  API(void, Show_##Name##_Count)(int *n) { s_count(kind, n, __func__ + 7); }
+  API(void, Show_##Name##_Count)(int *n) { s_count(kind, n, FN); }
 #define NAME_SEARCH(Name, kind, defkind) SEARCH(Name, kind) \
   API(void, Begin_##Name##_Search)(void) { of_kind(s_begin(kind), defkind); } \
-  API(B, Find_##Name)(char *out) { int i = s_next(kind, __func__ + 7); if (i < 0) return 0; sout(out, S[kind].t[i]); return 1; }
+  API(B, Find_##Name)(char *out) { int i = s_next(kind, FN); if (i < 0) return 0; sout(out, S[kind].t[i]); return 1; }
 NAME_SEARCH(Alias, ALIAS, "alias")
 NAME_SEARCH(Glyph, GLYPH, "glyph")
 NAME_SEARCH(Line_Style, LSTYLE, "line_style")
@@ -71,16 +71,16 @@ SEARCH(Contents, CONTENTS)
 
 API(void, Begin_Color_Name_Search)(void) { of_kind(s_begin(COLOR), "color"); }
 API(B, Find_Color_Name)(char *n, char *er, char *ish) {
-  int i = s_next(COLOR, __func__ + 7); if (i < 0) return 0;
+  int i = s_next(COLOR, FN); if (i < 0) return 0;
   char k[512]; snprintf(k, sizeof k, "color:%s", S[COLOR].t[i]);
   KV *e = kv_get(defs, k);
   sout(n, S[COLOR].t[i]); sout(er, e ? e->d : ""); sout(ish, e ? unpack(e->d, 1) : "");
   return 1;
 }
 API(void, Begin_Font_Search)(const char *display, const char *filter) { (void)display; (void)filter; of_kind(s_begin(FONT), "font"); }
-API(B, Find_Font)(char *out) { int i = s_next(FONT, __func__ + 7); if (i < 0) return 0; sout(out, S[FONT].t[i]); return 1; }
+API(B, Find_Font)(char *out) { int i = s_next(FONT, FN); if (i < 0) return 0; sout(out, S[FONT].t[i]); return 1; }
 API(void, Begin_Shader_Search)(void) { of_kind(s_begin(SHADER), "shader"); }
-API(B, Find_Shader)(char *out) { int i = s_next(SHADER, __func__ + 7); if (i < 0) return 0; sout(out, S[SHADER].t[i]); return 1; }
+API(B, Find_Shader)(char *out) { int i = s_next(SHADER, FN); if (i < 0) return 0; sout(out, S[SHADER].t[i]); return 1; }
 /* local textures are those of the open segment; Find_Texture gives them */
 API(void, Begin_Local_Texture_Search)(void) {
   Search *s = s_begin(TEXTURE);
@@ -96,16 +96,16 @@ static void callbacks(Search *s, Obj *o) {
   for (Obj *k = o->kids; k; k = k->next) callbacks(s, k);
 }
 API(void, Begin_Callback_Name_Search)(void) { callbacks(s_begin(CALLBACK), root); }
-API(B, Find_Callback_Name)(char *out) { int i = s_next(CALLBACK, __func__ + 7); if (i < 0) return 0; sout(out, S[CALLBACK].t[i]); return 1; }
+API(B, Find_Callback_Name)(char *out) { int i = s_next(CALLBACK, FN); if (i < 0) return 0; sout(out, S[CALLBACK].t[i]); return 1; }
 API(void, Begin_Error_Handler_Search)(void) { Search *s = s_begin(ERRH); for (int i = 0; i < nhandlers; i++) s_add(s, "", 0, (void *)handlers[i], 0, 0); }
-API(B, Find_Error_Handler)(errfunc *f) { int i = s_next(ERRH, __func__ + 7); if (i < 0) return 0; OUT(f, (errfunc)S[ERRH].p[i]); return 1; }
+API(B, Find_Error_Handler)(errfunc *f) { int i = s_next(ERRH, FN); if (i < 0) return 0; OUT(f, (errfunc)S[ERRH].p[i]); return 1; }
 /* no call defines an exit handler, so this search is always empty */
 API(void, Begin_Exit_Handler_Search)(void) { s_begin(EXITH); }
-API(B, Find_Exit_Handler)(void **f) { int i = s_next(EXITH, __func__ + 7); if (i < 0) return 0; OUT(f, S[EXITH].p[i]); return 1; }
+API(B, Find_Exit_Handler)(void **f) { int i = s_next(EXITH, FN); if (i < 0) return 0; OUT(f, S[EXITH].p[i]); return 1; }
 
 API(void, Begin_Open_Item_Search)(void) { Search *s = s_begin(OITEM); for (int i = 0; i < nopen; i++) s_add(s, opens[i].kind, opens[i].o->key, NULL, opens[i].a, opens[i].b); }
 API(B, Find_Open_Item)(K *k, char *type, int *a, int *b) {
-  int i = s_next(OITEM, __func__ + 7); if (i < 0) return 0;
+  int i = s_next(OITEM, FN); if (i < 0) return 0;
   OUT(k, S[OITEM].k[i]); sout(type, S[OITEM].t[i]); OUT(a, S[OITEM].a[i]); OUT(b, S[OITEM].b[i]);
   return 1;
 }
@@ -113,7 +113,7 @@ API(void, Begin_Open_Segment_Search)(void) {
   Search *s = s_begin(OSEG); char p[4096];
   for (int i = 0; i < nopen; i++) if (!strcmp(opens[i].kind, "segment")) { seg_name(opens[i].o, p); s_add(s, p, opens[i].o->key, NULL, 0, 0); }
 }
-API(B, Find_Open_Segment)(char *out) { int i = s_next(OSEG, __func__ + 7); if (i < 0) return 0; sout(out, S[OSEG].t[i]); return 1; }
+API(B, Find_Open_Segment)(char *out) { int i = s_next(OSEG, FN); if (i < 0) return 0; sout(out, S[OSEG].t[i]); return 1; }
 
 /* segments whose path matches: "*" within one name, "..." any number of levels */
 static void match(Search *s, Obj *o, char parts[][256], int i, int n) {
@@ -140,7 +140,7 @@ static void segments(Search *s, const char *pattern) {
   match(s, buf[0] == '/' ? root : cur_seg(), parts, 0, n);
 }
 API(void, Begin_Segment_Search)(const char *pattern) { segments(s_begin(SEG), pattern); }
-API(B, Find_Segment)(char *out) { int i = s_next(SEG, __func__ + 7); if (i < 0) return 0; sout(out, S[SEG].t[i]); return 1; }
+API(B, Find_Segment)(char *out) { int i = s_next(SEG, FN); if (i < 0) return 0; sout(out, S[SEG].t[i]); return 1; }
 
 /* contents of the matching segments, filtered by type; attributes come with their segment's key */
 static int wanted(Obj *k, char names[][64], int n) {
@@ -171,7 +171,7 @@ API(void, Begin_Contents_Search)(const char *seg, const char *filter) {
   }
   s_end(&segs);
 }
-API(B, Find_Contents)(char *type, K *k) { int i = s_next(CONTENTS, __func__ + 7); if (i < 0) return 0; sout(type, S[CONTENTS].t[i]); OUT(k, S[CONTENTS].k[i]); return 1; }
+API(B, Find_Contents)(char *type, K *k) { int i = s_next(CONTENTS, FN); if (i < 0) return 0; sout(type, S[CONTENTS].t[i]); OUT(k, S[CONTENTS].k[i]); return 1; }
 /* what is left of the contents search comes in the opposite order */
 API(void, Reverse_Contents_Search)(void) {
   Search *s = &S[CONTENTS];

@@ -103,7 +103,7 @@ typedef struct { float q[2], prox; const float *p; int n; double box[6]; } Ctx;
 static int near_point(Obj *o, Hit *h, const void *c) { const Ctx *x = c; measure(o, x->q, NULL, h); return h->d <= x->prox; }
 API(int, Compute_Selection)(const char *display, const char *start, const char *action, double x, double y) {
   Ctx c = { { (float)x, (float)y }, proximity(display), NULL, 0, { 0 } };
-  return pick(display, start, action, (float)x, (float)y, near_point, &c, __func__ + 7);
+  return pick(display, start, action, (float)x, (float)y, near_point, &c, FN);
 }
 /* the first point of the item that lies in the test's region */
 static int any_point(Obj *o, Hit *h, int (*in)(const float *, const Ctx *), const Ctx *c) {
@@ -118,15 +118,15 @@ static int area(Obj *o, Hit *h, const void *c) { return any_point(o, h, in_box, 
 static int poly(Obj *o, Hit *h, const void *c) { return any_point(o, h, in_poly, c); }
 API(int, Compute_Selection_By_Area)(const char *display, const char *start, const char *action, double l, double r, double b, double t) {
   Ctx c = { { 0, 0 }, 0, NULL, 0, { l, r, b, t, -HUGE_VAL, HUGE_VAL } };
-  return pick(display, start, action, (float)(l + r) / 2, (float)(b + t) / 2, area, &c, __func__ + 7);
+  return pick(display, start, action, (float)(l + r) / 2, (float)(b + t) / 2, area, &c, FN);
 }
 API(int, Compute_Selection_By_Volume)(const char *display, const char *start, const char *action, double l, double r, double b, double t, double h, double y) {
   Ctx c = { { 0, 0 }, 0, NULL, 0, { l, r, b, t, h, y } };
-  return pick(display, start, action, (float)(l + r) / 2, (float)(b + t) / 2, area, &c, __func__ + 7);
+  return pick(display, start, action, (float)(l + r) / 2, (float)(b + t) / 2, area, &c, FN);
 }
 API(int, Compute_Selection_By_Polygon)(const char *display, const char *start, const char *action, int n, const float *p) {
   Ctx c = { { 0, 0 }, 0, p, n, { 0 } };
-  return pick(display, start, action, n ? p[0] : 0, n ? p[1] : 0, poly, &c, __func__ + 7);
+  return pick(display, start, action, n ? p[0] : 0, n ? p[1] : 0, poly, &c, FN);
 }
 /* near a polyline: one of its segments crossing the item or within the proximity of it, or one of
    the item's points near it */
@@ -140,7 +140,7 @@ static int along(Obj *o, Hit *h, const void *cv) {
 }
 API(int, Compute_Selection_By_Polylin)(const char *display, const char *start, const char *action, int n, const float *p) {
   Ctx c = { { 0, 0 }, proximity(display), p, n, { 0 } };
-  return pick(display, start, action, n ? p[0] : 0, n ? p[1] : 0, along, &c, __func__ + 7);
+  return pick(display, start, action, n ? p[0] : 0, n ? p[1] : 0, along, &c, FN);
 }
 /* along a ray: faces it passes through (fan triangles), and points within the proximity of it */
 static int ray(Obj *o, Hit *h, const void *cv) {
@@ -159,14 +159,14 @@ static int ray(Obj *o, Hit *h, const void *cv) {
 }
 API(int, Compute_Selection_By_Ray)(const char *action, const char *start, const float *org, const float *dir) {
   float r[6]; memcpy(r, org, 12); memcpy(r + 3, dir, 12); Ctx c = { { 0, 0 }, proximity(NULL), r, 2, { 0 } };
-  return pick("", start, action, org[0], org[1], ray, &c, __func__ + 7);
+  return pick("", start, action, org[0], org[1], ray, &c, FN);
 }
 /* one keyed item, if it lies under the start segment */
 static int is_key(Obj *o, Hit *h, const void *c) { const float *p = ((const Ctx *)c)->p; if (o->key != (K)((const Ctx *)c)->box[0]) return 0; if (p) memcpy(h->at, p, 12); return 1; }
 API(int, Compute_Selection_By_Key)(const char *action, const char *start, K k, const float *p) {
   Ctx c = { { 0, 0 }, 0, p, 0, { 0 } }; Obj *o = KEY(k); if (!o) return 0;
   c.box[0] = (double)k;
-  return pick("", start, action, p ? p[0] : 0, p ? p[1] : 0, is_key, &c, __func__ + 7);
+  return pick("", start, action, p ? p[0] : 0, p ? p[1] : 0, is_key, &c, FN);
 }
 /* near a shell: an item point inside it or within the tolerance of its faces; d is the nearest */
 typedef struct { Ctx c; int np, fl; const int *f; const float *off; int steps; } ShCtx;
@@ -190,11 +190,11 @@ static int by_shell(const char *action, const char *start, int np, const float *
   char v[256]; ShCtx s = { { { 0, 0 }, opts && opt_one(opts, "selection proximity", v) ? (float)atof(v) : proximity(NULL), p, np, { 0 } }, np, fl, f, off, steps };
   return pick("", start, action, np ? p[0] : 0, np ? p[1] : 0, shelled, &s, fn);
 }
-API(int, Compute_Selection_By_Shell)(const char *action, const char *start, int np, const float *p, int fl, const int *f) { return by_shell(action, start, np, p, fl, f, NULL, NULL, 1, __func__ + 7); }
-API(int, Compute_Selection_By_Sh_W_Op)(const char *action, const char *start, int np, const float *p, int fl, const int *f, const char *opts) { return by_shell(action, start, np, p, fl, f, opts, NULL, 1, __func__ + 7); }
+API(int, Compute_Selection_By_Shell)(const char *action, const char *start, int np, const float *p, int fl, const int *f) { return by_shell(action, start, np, p, fl, f, NULL, NULL, 1, FN); }
+API(int, Compute_Selection_By_Sh_W_Op)(const char *action, const char *start, int np, const float *p, int fl, const int *f, const char *opts) { return by_shell(action, start, np, p, fl, f, opts, NULL, 1, FN); }
 API(float, Compute_Selection_Dist_By_Sh)(const char *action, const char *start, int np, const float *p, int fl, const int *f, const char *opts) {
   char o[300]; snprintf(o, sizeof o, "selection proximity=%g", opts && opt_one(opts, "maximum distance", o + 200) ? atof(o + 200) : 1e30);
-  return by_shell(action, start, np, p, fl, f, o, NULL, 1, __func__ + 7) ? hits[0].d : -1;
+  return by_shell(action, start, np, p, fl, f, o, NULL, 1, FN) ? hits[0].d : -1;
 }
 /* the keyed shell moved along the path: the first step at which each item is met goes in first */
 static int swept(const char *action, const char *start, K k, int n, const float *path, const char *opts, float *first, const char *fn) {
@@ -206,8 +206,8 @@ static int swept(const char *action, const char *start, K k, int n, const float 
   for (int i = 0; first && i < c; i++) first[i] = hits[i].step;
   return c;
 }
-API(int, Compute_Selection_By_Swept_S)(const char *action, const char *start, K k, int n, const float *path, const char *opts) { return swept(action, start, k, n, path, opts, NULL, __func__ + 7); }
-API(int, Compute_Selection_By_Swept_2)(const char *action, const char *start, K k, int n, const float *path, const char *opts, float *first) { return swept(action, start, k, n, path, opts, first, __func__ + 7); }
+API(int, Compute_Selection_By_Swept_S)(const char *action, const char *start, K k, int n, const float *path, const char *opts) { return swept(action, start, k, n, path, opts, NULL, FN); }
+API(int, Compute_Selection_By_Swept_2)(const char *action, const char *start, K k, int n, const float *path, const char *opts, float *first) { return swept(action, start, k, n, path, opts, first, FN); }
 API(void, Begin_Shell_Selection)(void) { shell_sel = 1; }
 API(void, End_Shell_Selection)(void) { if (!shell_sel) ERR(E_OPEN, "no shell selection was begun"); shell_sel = 0; }
 
@@ -217,36 +217,36 @@ static Hit *hit(const char *fn) {
   report(fn, 2, E_SEARCH, 2, "no selection is there"); return NULL;
 }
 API(B, Find_Related_Selection)(void) { if (at_hit + 1 >= nhit) return 0; at_hit++; return 1; }
-API(void, Show_Selection_Pathname)(char *out) { Hit *h = hit(__func__ + 7); char p[4096]; if (h) { seg_name(obj_by_key(h->key)->owner, p); sout(out, p); } }
-API(void, Show_Selection)(char *out) { Hit *h = hit(__func__ + 7); Obj *s = h ? obj_by_key(h->key)->owner : NULL; if (s) sout(out, s->name); }
-API(void, Show_Selection_Element)(K *k, int *v, int *v2, int *f) { Hit *h = hit(__func__ + 7); if (h) { OUT(k, h->key); OUT(v, h->v); OUT(v2, h->v2); OUT(f, h->f); } }
-API(void, Show_Selection_Elements_Coun)(K *k, int *n) { Hit *h = hit(__func__ + 7); if (h) { OUT(k, h->key); OUT(n, 1); } }
-API(void, Show_Selection_Elements)(K *k, int *n, int *v, int *v2, int *f) { Hit *h = hit(__func__ + 7); if (h) { OUT(k, h->key); OUT(n, 1); OUT(v, h->v); OUT(v2, h->v2); OUT(f, h->f); } }
-API(void, Show_Selection_Item)(K *k, int *v, int *f) { Hit *h = hit(__func__ + 7); if (h) { OUT(k, h->key); OUT(v, h->v); OUT(f, h->f); } }
-API(void, Show_Selection_Source_Elem)(int *v, int *v2, int *f, float *at) { Hit *h = hit(__func__ + 7); if (h) { OUT(v, h->v); OUT(v2, h->v2); OUT(f, h->f); if (at) memcpy(at, h->at, 12); } }
+API(void, Show_Selection_Pathname)(char *out) { Hit *h = hit(FN); char p[4096]; if (h) { seg_name(obj_by_key(h->key)->owner, p); sout(out, p); } }
+API(void, Show_Selection)(char *out) { Hit *h = hit(FN); Obj *s = h ? obj_by_key(h->key)->owner : NULL; if (s) sout(out, s->name); }
+API(void, Show_Selection_Element)(K *k, int *v, int *v2, int *f) { Hit *h = hit(FN); if (h) { OUT(k, h->key); OUT(v, h->v); OUT(v2, h->v2); OUT(f, h->f); } }
+API(void, Show_Selection_Elements_Coun)(K *k, int *n) { Hit *h = hit(FN); if (h) { OUT(k, h->key); OUT(n, 1); } }
+API(void, Show_Selection_Elements)(K *k, int *n, int *v, int *v2, int *f) { Hit *h = hit(FN); if (h) { OUT(k, h->key); OUT(n, 1); OUT(v, h->v); OUT(v2, h->v2); OUT(f, h->f); } }
+API(void, Show_Selection_Item)(K *k, int *v, int *f) { Hit *h = hit(FN); if (h) { OUT(k, h->key); OUT(v, h->v); OUT(f, h->f); } }
+API(void, Show_Selection_Source_Elem)(int *v, int *v2, int *f, float *at) { Hit *h = hit(FN); if (h) { OUT(v, h->v); OUT(v2, h->v2); OUT(f, h->f); if (at) memcpy(at, h->at, 12); } }
 /* the item's key, then each segment above it to the root */
 static int keys(K *out, int orig, const char *fn) {
   Hit *h = hit(fn); int n = 0;
   for (Obj *o = h ? obj_by_key(h->key) : NULL; o; o = o->owner) { if (out) out[n] = orig ? o->orig : o->key; n++; }
   return h ? n : -1;
 }
-API(void, Show_Selection_Keys_Count)(int *n) { int c = keys(NULL, 0, __func__ + 7); if (c >= 0) OUT(n, c); }
-API(void, Show_Selection_Keys)(int *n, K *k) { int c = keys(k, 0, __func__ + 7); if (c >= 0) OUT(n, c); }
-API(void, Show_Selection_Original_Keys)(int *n, K *k) { int c = keys(k, 1, __func__ + 7); if (c >= 0) OUT(n, c); }
-API(void, Show_Selection_Original_Key)(K *k) { Hit *h = hit(__func__ + 7); if (h) OUT(k, obj_by_key(h->key)->orig); }
-API(void, Show_Selection_Location)(float *x, float *y, float *wx, float *wy, float *wz) { Hit *h = hit(__func__ + 7); if (h) { OUT(x, where[0]); OUT(y, where[1]); OUT(wx, h->at[0]); OUT(wy, h->at[1]); OUT(wz, h->at[2]); } }
-API(void, Show_Selection_Position)(float *x, float *y, float *z, float *wx, float *wy, float *wz) { Hit *h = hit(__func__ + 7); if (h) { OUT(x, where[0]); OUT(y, where[1]); OUT(z, h->d); OUT(wx, h->at[0]); OUT(wy, h->at[1]); OUT(wz, h->at[2]); } }
-API(void, Show_Selection_Source)(char *display, char *start, char *action, int *n) { if (hit(__func__ + 7)) { sout(display, src[0]); sout(start, src[1]); sout(action, src[2]); OUT(n, nhit); } }
+API(void, Show_Selection_Keys_Count)(int *n) { int c = keys(NULL, 0, FN); if (c >= 0) OUT(n, c); }
+API(void, Show_Selection_Keys)(int *n, K *k) { int c = keys(k, 0, FN); if (c >= 0) OUT(n, c); }
+API(void, Show_Selection_Original_Keys)(int *n, K *k) { int c = keys(k, 1, FN); if (c >= 0) OUT(n, c); }
+API(void, Show_Selection_Original_Key)(K *k) { Hit *h = hit(FN); if (h) OUT(k, obj_by_key(h->key)->orig); }
+API(void, Show_Selection_Location)(float *x, float *y, float *wx, float *wy, float *wz) { Hit *h = hit(FN); if (h) { OUT(x, where[0]); OUT(y, where[1]); OUT(wx, h->at[0]); OUT(wy, h->at[1]); OUT(wz, h->at[2]); } }
+API(void, Show_Selection_Position)(float *x, float *y, float *z, float *wx, float *wy, float *wz) { Hit *h = hit(FN); if (h) { OUT(x, where[0]); OUT(y, where[1]); OUT(z, h->d); OUT(wx, h->at[0]); OUT(wy, h->at[1]); OUT(wz, h->at[2]); } }
+API(void, Show_Selection_Source)(char *display, char *start, char *action, int *n) { if (hit(FN)) { sout(display, src[0]); sout(start, src[1]); sout(action, src[2]); OUT(n, nhit); } }
 
 /* input events: no device, so none is ever there */
 static void no_event(const char *fn) { report(fn, 2, E_SEARCH, 2, "no input event is there"); }
-API(void, Show_Button)(char *b) { no_event(__func__ + 7); }
-API(void, Show_Button_Source)(char *kb, char *b, int *st) { no_event(__func__ + 7); }
-API(void, Show_Location)(float *x, float *y) { no_event(__func__ + 7); }
-API(void, Show_Location_Source)(char *l, char *d, char *a, int *st) { no_event(__func__ + 7); }
-API(void, Show_String)(char *s) { no_event(__func__ + 7); }
-API(void, Show_String_Count)(int *n) { no_event(__func__ + 7); }
-API(void, Show_String_Length)(int *n) { no_event(__func__ + 7); }
-API(void, Show_String_Source)(char *kb, K *k) { no_event(__func__ + 7); }
-API(void, Show_String_With_Encoding)(char *enc, B *s) { no_event(__func__ + 7); }
+API(void, Show_Button)(char *b) { no_event(FN); }
+API(void, Show_Button_Source)(char *kb, char *b, int *st) { no_event(FN); }
+API(void, Show_Location)(float *x, float *y) { no_event(FN); }
+API(void, Show_Location_Source)(char *l, char *d, char *a, int *st) { no_event(FN); }
+API(void, Show_String)(char *s) { no_event(FN); }
+API(void, Show_String_Count)(int *n) { no_event(FN); }
+API(void, Show_String_Length)(int *n) { no_event(FN); }
+API(void, Show_String_Source)(char *kb, K *k) { no_event(FN); }
+API(void, Show_String_With_Encoding)(char *enc, B *s) { no_event(FN); }
 void select_reset(void) { nhit = at_hit = shell_sel = 0; }
