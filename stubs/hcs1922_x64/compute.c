@@ -224,7 +224,7 @@ API(K, Compute_Subshell)(K k, int nf, const int *faces, int np, const int *pts, 
 #define KEEP(v) do { if (map[v] < 0) { map[v] = kept; memcpy(p + 3 * kept, P(s, v), 12); if (new_old) new_old[kept] = v; kept++; } } while (0)
   for (int i = 0; i < nf; i++) {
     int at = 0, face = faces[i];
-    if (face < 0 || face >= faces_of(s)) { report(FN, 2, E_ARG, 2, "there is no face %d", face); continue; }
+    if (face < 0 || face >= faces_of(s)) { ERR(E_ARG, "there is no face %d", face); continue; }
     for (int j = 0; j < face; j++) at += 1 + abs(s.f[at]);
     f[m] = s.f[at]; for (int j = 1; j <= abs(s.f[at]); j++) { KEEP(s.f[at + j]); f[m + j] = map[s.f[at + j]]; }
     m += 1 + abs(s.f[at]); if (face_old) face_old[i] = face;
