@@ -256,34 +256,25 @@ API(K, Create_Segment_Key_By_Key)(K k, const char *name) {
 }
 API(void, Delete_Segment)(const char *p) { Obj *s = PATH(p); if (s && s != root) del_obj(s); }
 API(void, Delete_By_Key)(K k) { Obj *s = KEY(k); if (s && s != root) del_obj(s); }
-static void move_to(Obj *o, Obj *owner, const char *name) {
+/* o moved under owner, unless owner is o or lies below it */
+static void move_to(Obj *o, Obj *owner, const char *name, const char *fn) {
+  for (Obj *p = owner; p; p = p->owner) if (p == o) { report(fn, 2, E_PATH, 2, "a segment can't move into itself"); return; }
   unlink_obj(o); link_in(o, owner);
   if (name) { xfree(o->name); o->name = xstrdup(name); }
 }
-/* whether p is s or lies below it */
-static int within(Obj *p, Obj *s) { for (; p; p = p->owner) if (p == s) return 1; return 0; }
 static void move_seg(Obj *s, const char *newpath, const char *fn) {
   char name[4096]; Obj *p = parent_of(newpath, name);
   if (!p) { report(fn, 2, E_PATH, 2, "segment '%s' does not exist", newpath); return; }
-  if (within(p, s)) { report(fn, 2, E_PATH, 2, "a segment can't move into itself"); return; }
-  move_to(s, p, name);
+  move_to(s, p, name, fn);
 }
 API(void, Rename_Segment)(const char *old, const char *nw) {
   Obj *s = PATH(old);
-  if (s && !strchr(nw, '/')) move_to(s, s->owner, nw);
+  if (s && !strchr(nw, '/')) move_to(s, s->owner, nw, FN);
   else if (s) move_seg(s, nw, FN);
 }
 API(void, Move_Segment)(const char *old, const char *nw) { Obj *s = PATH(old); if (s) move_seg(s, nw, FN); }
-API(void, Move_By_Key)(K k, const char *nw) {
-  Obj *o = KEY(k), *s = o ? PATH(nw) : NULL;
-  if (within(s, o)) { ERR(E_PATH, "a segment can't move into itself"); return; }
-  if (s) move_to(o, s, NULL);
-}
-API(void, Move_Key_By_Key)(K k, K to) {
-  Obj *o = KEY(k), *s = o ? KEY(to) : NULL;
-  if (within(s, o)) { ERR(E_PATH, "a segment can't move into itself"); return; }
-  if (s) move_to(o, s, NULL);
-}
+API(void, Move_By_Key)(K k, const char *nw) { Obj *o = KEY(k), *s = o ? PATH(nw) : NULL; if (s) move_to(o, s, NULL, FN); }
+API(void, Move_Key_By_Key)(K k, K to) { Obj *o = KEY(k), *s = o ? KEY(to) : NULL; if (s) move_to(o, s, NULL, FN); }
 API(K, Copy_Segment)(const char *old, const char *nw) {
   Obj *s = PATH(old); char name[4096]; if (!s) return 0;
   Obj *p = parent_of(nw, name);
